@@ -50,6 +50,11 @@ namespace Soltedex
             return AddElementNS(xml, where, null, element, innerText, attributes);
         }
 
+        public static XmlElement AddElement(XmlDocument xml, string element)
+        {
+            return AddElement(xml, element, null);
+        }
+
         public static XmlElement AddElement(XmlDocument xml, string element, string innerText, params string[] attributes)
         {
             return AddElement(xml, xml.DocumentElement, element, innerText, attributes);

@@ -2,6 +2,15 @@ using System.IO;
 
 namespace Soltedex.Packet
 {
+    public enum DataTypes : byte
+    {
+        BinaryData,
+        XmlData,
+        CompressedData,
+        SignedData,
+        EncryptedData
+    }
+
 	/// <summary>
 	/// Bazova trieda pre data.
 	/// Predstavuje abstraktne ziskanie serializacie.

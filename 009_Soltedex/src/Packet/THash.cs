@@ -6,7 +6,7 @@ using System.Xml;
 
 namespace Soltedex.Packet
 {
-    public enum HashAlgorithms {MD5, SHA1}
+    public enum HashAlgorithms {MD5, SHA1, SHA256}
 
 	public class THash
 	{

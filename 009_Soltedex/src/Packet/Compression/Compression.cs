@@ -4,12 +4,15 @@ using Soltedex.Packet;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
 using ICSharpCode.SharpZipLib.Zip.Compression;
 using ICSharpCode.SharpZipLib.BZip2;
+using ICSharpCode.SharpZipLib.GZip;
 
 namespace Soltedex.Packet.Compression {
 public enum CompressionAlgorithms : byte {
 	Uncompressed = 0,
+	None = Uncompressed,
 	BZip2 = 1,
-	Zip = 2
+	Zip = 2,
+	GZip = 3
 }
 
 public class TNullCompressor : TCompressor {
@@ -29,7 +32,9 @@ public class TNullCompressor : TCompressor {
 public class TBZip2Compressor : TCompressor {
 
 	override public Stream CreateCompressor(Stream ostream) {
-		return new ICSharpCode.SharpZipLib.BZip2.BZip2OutputStream(ostream);
+		BZip2OutputStream bzip2 = new ICSharpCode.SharpZipLib.BZip2.BZip2OutputStream(ostream);
+		bzip2.IsStreamOwner = false;
+		return bzip2;
 	}
 
 	override public Stream CreateDecompressor(Stream istream) {
@@ -37,7 +42,8 @@ public class TBZip2Compressor : TCompressor {
 	}
 
 	override public void Finish(Stream stream) {
-		((BZip2OutputStream)stream).Finish();
+		// Closing writes the last block; the stream it writes into stays open.
+		((BZip2OutputStream)stream).Close();
 	}
 
 }
@@ -80,6 +86,21 @@ public class TZipCompressor : TCompressor
 	}
 }
 
+public class TGZipCompressor : TCompressor {
+
+	override public Stream CreateCompressor(Stream ostream) {
+		return new GZipOutputStream(ostream);
+	}
+
+	override public Stream CreateDecompressor(Stream istream) {
+		return new GZipInputStream(istream);
+	}
+
+	override public void Finish(Stream stream) {
+		((GZipOutputStream)stream).Finish();
+	}
+}
+
 public abstract class TCompressor {
 
 	public abstract Stream CreateCompressor(Stream ostream);
@@ -94,6 +115,8 @@ public abstract class TCompressor {
 			return new TBZip2Compressor();
 		case CompressionAlgorithms.Zip:
 			return new TZipCompressor();
+		case CompressionAlgorithms.GZip:
+			return new TGZipCompressor();
 		default:
 			return null;
 		}

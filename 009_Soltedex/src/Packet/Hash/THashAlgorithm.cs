@@ -10,6 +10,8 @@ namespace Soltedex.Packet.Hash
             {
                 case HashAlgorithms.SHA1:
                     return new TSHA1HashAlgorithm();
+                case HashAlgorithms.SHA256:
+                    return new TSHA256HashAlgorithm();
                 case HashAlgorithms.MD5:
                     return new TMD5HashAlgorithm();
                 default:
@@ -27,6 +29,8 @@ namespace Soltedex.Packet.Hash
         {
             if (uri.Equals("http://www.w3.org/2000/09/xmldsig#sha1"))
                 return HashAlgorithms.SHA1;
+            else if (uri.Equals("http://www.w3.org/2001/04/xmlenc#sha256"))
+                return HashAlgorithms.SHA256;
             else throw new TSoltedexException("Unsupported Digest Method");
         }
     }
