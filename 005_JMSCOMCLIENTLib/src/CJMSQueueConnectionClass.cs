@@ -64,5 +64,9 @@ namespace JMSCOMCLIENTLib
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x12d)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CJMSQueueSession createQueueSession([In] int transactedVar, [In] int acknowledgeMode);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void add_onException(IJMSExceptionListener_onExceptionEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void remove_onException(IJMSExceptionListener_onExceptionEventHandler handler);
     }
 }

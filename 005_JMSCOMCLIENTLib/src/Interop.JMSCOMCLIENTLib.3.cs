@@ -343,6 +343,12 @@ namespace JMSCOMCLIENTLib {
         [DispId(208)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CJMSMessage receiveNoWait();
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_onMessage(IJMSMessageListener_onMessageEventHandler handler);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_onMessage(IJMSMessageListener_onMessageEventHandler handler);
     }
 
     /// <summary>

@@ -472,5 +472,11 @@ namespace JMSCOMCLIENTLib {
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall), global::System.Runtime.InteropServices.DispIdAttribute(301)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern CJMSTopicSession createTopicSession([global::System.Runtime.InteropServices.InAttribute()] int transactedVar, [global::System.Runtime.InteropServices.InAttribute()] int acknowledgeMode);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_onException(IJMSExceptionListener_onExceptionEventHandler handler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_onException(IJMSExceptionListener_onExceptionEventHandler handler);
     }
 }

@@ -70,6 +70,10 @@ namespace JMSCOMCLIENTLib
         [DispId(0x67), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string toString();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void add_onMessage(IJMSMessageListener_onMessageEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void remove_onMessage(IJMSMessageListener_onMessageEventHandler handler);
     }
 
     /// <summary>

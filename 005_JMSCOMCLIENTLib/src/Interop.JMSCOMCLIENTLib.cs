@@ -58,6 +58,10 @@ namespace JMSCOMCLIENTLib
         public virtual extern void start();
         [DispId(0xca), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void stop();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_onException(IJMSExceptionListener_onExceptionEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_onException(IJMSExceptionListener_onExceptionEventHandler handler);
     }
 
     /// <summary>
@@ -153,6 +157,10 @@ namespace JMSCOMCLIENTLib
         /// </summary>
         [DispId(0x12e), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int getNoLocal();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_onMessage(IJMSMessageListener_onMessageEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_onMessage(IJMSMessageListener_onMessageEventHandler handler);
     }
 
     /// <summary>

@@ -338,5 +338,11 @@ namespace JMSCOMCLIENTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(219)]
         public virtual extern void setTxnBatchSize([System.Runtime.InteropServices.InAttribute()] int transactionBatchBufferSize);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_onMessage(IJMSMessageListener_onMessageEventHandler handler);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_onMessage(IJMSMessageListener_onMessageEventHandler handler);
     }
 }

@@ -307,6 +307,12 @@ namespace JMSCOMCLIENTLib
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(305)]
 		public virtual extern void setPrefetchThreshold([In] int threshold);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void add_onMessage(IJMSMessageListener_onMessageEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void remove_onMessage(IJMSMessageListener_onMessageEventHandler handler);
 	}
 	/// <summary>
 	/// COM class wrapper for the queue sender. As with the other wrappers, the DispIds must match

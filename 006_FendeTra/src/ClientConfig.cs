@@ -92,6 +92,17 @@ namespace FendeTra
 
 
 	/// <summary>
+	/// State of the user's certificate: the user accepts or rejects a new one.
+	/// </summary>
+	public enum CertStatus
+	{
+		NotActivated = -1,
+		Undefined = 0,
+		Accepted = 1,
+		Rejected = 2
+	}
+
+	/// <summary>
 	/// Client configuration
 	/// </summary>
 	public class ClientConfig

@@ -1,4 +1,5 @@
 using FendeTra.User;
+using Soltedex;
 using Soltedex.Packet;
 
 namespace FendeTra

@@ -22,6 +22,7 @@ namespace FendeTra
 		public static void Open(string path)
 		{
 			Log.path = path;
+			Directory.CreateDirectory(Path.GetDirectoryName(path));
 			Log.Write(LogLevels.INFO, "Log opened");
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using FendeTra.Ras;
 using GalvoNor;
+using Soltedex;
 using Soltedex.Http;
 
 namespace FendeTra

@@ -7,14 +7,10 @@ using System.Threading;
 using System.IO;
 using System.Reflection;
 using GalvoNor;
+using Soltedex;
 
 namespace FendeTra
 {
-	/// <summary>
-	/// Delegate for stopping the client (from another thread)
-	/// </summary>
-	public delegate void StopHandler(bool r);
-
 	/// <summary>
 	/// FendeTra object
 	/// </summary>
@@ -129,6 +125,7 @@ namespace FendeTra
 			}
 
 			Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+			Directory.CreateDirectory(ClientConfig.TransactionsPath);
 			Log.Open(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log/FendeTra.log"));
 			Log.Write(LogLevels.INFO, "FendeTra ver. "+Assembly.GetExecutingAssembly().GetName().Version.ToString());
 

@@ -1,4 +1,5 @@
 using System;
+using Soltedex;
 
 namespace FendeTra.Executable
 {

@@ -198,9 +198,19 @@ namespace FendeTra {
 		ConnectionError,
 		IncomingMessageError,
 		OutgoingMessageError,
-		UnhandledError
+		UnhandledError,
+		DeleteFileFailed,
+		ConvertFailed,
+		NoError = None,
+		UnableToConnect = ConnectionError,
+		ProcessingMailFailed = IncomingMessageError,
+		Unspecified = UnhandledError
 	}
 	
+	/// <summary>
+	/// The controller indexes its icons by these numbers: 2 working, 3 sending, 4 receiving,
+	/// 6 disconnected. Waiting is the idle state, which the controller calls Connected.
+	/// </summary>
 	public enum ClientStatus{
 		Starting,
 		Waiting,
@@ -208,7 +218,12 @@ namespace FendeTra {
 		Sending,
 		Receiving,
 		Stopping,
-		Stopped
+		Stopped,
+		Unknown,
+		None = Waiting,
+		Running = Waiting,
+		Connected = Waiting,
+		Disconnected = Stopped
 	}
 	
 	[Serializable]

@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using System.IO;
 using FendeTra.Transaction;
+using Soltedex;
 
 namespace FendeTra.Certificates
 {

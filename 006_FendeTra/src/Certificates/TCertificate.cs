@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using System.Security.Cryptography.X509Certificates;
 
+using Soltedex;
 using Soltedex.Packet.Cryptography;
 
 namespace FendeTra.Certificates 

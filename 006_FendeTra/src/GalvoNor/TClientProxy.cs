@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Xml;
 using Soltedex;
+using FendeTra;
 
 using Soltedex.Packet.Cryptography;
 using FendeTra.Ras;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using System.Collections.Generic;
 
+using Soltedex;
 using Soltedex.Packet.Cryptography;
 
 namespace FendeTra.IO

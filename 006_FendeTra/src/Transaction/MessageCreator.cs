@@ -3,8 +3,11 @@ using System.IO;
 using System.Xml;
 using System.Threading;
 
+using Soltedex;
 using Soltedex.Packet;
+using Soltedex.Packet.Compression;
 using Soltedex.Packet.Cryptography;
+using Packet = Soltedex.Packet;
 
 namespace FendeTra.Transaction {
   /// <summary>
@@ -723,6 +726,10 @@ namespace FendeTra.Transaction {
     /// Acknowledging sends hashes of both received blocks and expects MESSAGEEOT; connection errors
     /// reach the caller, other errors are only logged.
     /// </summary>
+    public void Finish() {
+      Finish(false);
+    }
+
     public void Finish(bool acknowledge) {
       if (acknowledge) {
         Log.Write(LogLevels.INFO, "Finishing transaction.");

@@ -1,0 +1,132 @@
+using System;
+using System.IO;
+using System.Xml;
+using Xunit;
+
+namespace FendeTra.Tests
+{
+    /// <summary>
+    /// The server stand-in and two clients, A and B, each with its own program folder, config,
+    /// remoting port and HOME; both ask for their certificates at the first send/receive.
+    /// </summary>
+    public class ExchangeFixture : IDisposable
+    {
+        public readonly ServerHost Server = new ServerHost().Start();
+        public readonly ClientHost A, B;
+        public readonly Guid GuidA = Guid.NewGuid(), GuidB = Guid.NewGuid();
+
+        public ExchangeFixture()
+        {
+            A = Client("A", GuidA);
+            A.Config.Set("FendeTra.SimpleIO.NumDirs", 1);
+            A.Config.Set("FendeTra.SimpleIO.Directory1.Path", "outbox");
+            A.Config.Set("FendeTra.SimpleIO.Directory1.To", GuidB);
+            A.Config.Set("FendeTra.SimpleIO.Directory1.Mask", "*.txt");
+            A.Config.Set("FendeTra.SimpleIO.Archive", true);
+            A.Config.Set("FendeTra.SimpleIO.ArchiveDir", "archive");
+            B = Client("B", GuidB);
+            B.Config.Set("FendeTra.SimpleIO.NumInbox", 1);
+            B.Config.Set("FendeTra.SimpleIO.Inbox1.Path", "fromA");
+            B.Config.Set("FendeTra.SimpleIO.Inbox1.XML", "fromA/xml");
+            B.Config.Set("FendeTra.SimpleIO.Inbox1.From", GuidA);
+            B.Config.Set("FendeTra.SimpleIO.Inbox1.Mask", "*.txt");
+            B.Config.Set("FendeTra.SimpleIO.Inbox", "inbox");
+            B.Config.Set("FendeTra.SimpleIO.InboxXML", "inbox");
+            foreach (string dir in new[] { "outbox", "archive" })
+                Directory.CreateDirectory(A.In(dir));
+            foreach (string dir in new[] { "fromA/xml", "inbox" })
+                Directory.CreateDirectory(B.In(dir));
+            A.Start();
+            B.Start();
+            A.SendReceive();
+            B.SendReceive();
+        }
+
+        ClientHost Client(string name, Guid guid)
+        {
+            ClientHost host = new ClientHost(Server.Port);
+            host.Config.Set("FendeTra.CurrentUser.Name", name);
+            host.Config.Set("FendeTra.CurrentUser.Guid", guid);
+            host.Config.Set("FendeTra.CurrentUser.Certificate.Request", true);
+            host.Config.Set("FendeTra.CurrentUser.Certificate.DN_CN", "User " + name);
+            host.Config.Set("FendeTra.CurrentUser.Certificate.DN_O", "Org");
+            host.Config.Set("FendeTra.CurrentUser.Certificate.DN_L", "City");
+            host.Config.Set("FendeTra.CurrentUser.Certificate.DN_C", "SK");
+            host.Config.Set("FendeTra.FragmentSize", 4096);
+            return host;
+        }
+
+        public void Dispose()
+        {
+            A.Dispose();
+            B.Dispose();
+            Server.Dispose();
+        }
+    }
+
+    public class ExchangeTests : IClassFixture<ExchangeFixture>
+    {
+        readonly ExchangeFixture f;
+
+        public ExchangeTests(ExchangeFixture f)
+        {
+            this.f = f;
+        }
+
+        [Fact]
+        public void EachClientGetsItsCertificate()
+        {
+            foreach (ClientHost host in new[] { f.A, f.B })
+            {
+                Assert.Contains("Request successfully sent.", host.Log);
+                Assert.Contains("Message received. Type: CERTDATA", host.Log);
+                TConfig config = new TConfig();
+                config.Load(host.In("FendeTra.config"));
+                Assert.NotEqual("", config.Get("FendeTra.CurrentUser.Certificate.Serial"));
+                Assert.Equal(0, config.Get("FendeTra.CurrentUser.Certificate.Status"));
+                Assert.Equal(false, config.Get("FendeTra.CurrentUser.Certificate.Request"));
+                XmlDocument info = new XmlDocument();
+                info.LoadXml(host.Proxy.GetCertInfo());
+                Assert.Equal(config.Get("FendeTra.CurrentUser.Certificate.Serial"), info.SelectSingleNode("/cert/serial").InnerText);
+                Assert.Contains("SOLTEDEX-III", info.SelectSingleNode("/cert/issuer").InnerText);
+                Assert.False(File.Exists(host.In("transactions/UserCert.req")));
+            }
+        }
+
+        [Fact]
+        public void FilesTravelFromOutboxToInboxAndReceiptsComeBack()
+        {
+            byte[] big = new byte[20000];
+            new Random(3).NextBytes(big);
+            File.WriteAllBytes(f.A.In("outbox/big.txt"), big);
+            File.WriteAllText(f.A.In("outbox/small.txt"), "hello");
+            File.WriteAllText(f.A.In("outbox/other.dat"), "not for the mask");
+            TStats before = f.A.Proxy.GetStats(), beforeB = f.B.Proxy.GetStats();
+            int deliveries = Directory.GetFiles(f.A.In("archive"), "*.delivery.xml").Length;
+
+            f.A.SendReceive();
+            Assert.False(File.Exists(f.A.In("outbox/big.txt")));
+            Assert.False(File.Exists(f.A.In("outbox/small.txt")));
+            Assert.True(File.Exists(f.A.In("outbox/other.dat")));
+            Assert.Equal(big, File.ReadAllBytes(f.A.In("archive/big.txt")));
+            Assert.True(File.Exists(f.A.In("archive/small.txt.xml")));
+
+            f.B.SendReceive();
+            Assert.Equal(big, File.ReadAllBytes(f.B.In("fromA/big.txt")));
+            Assert.Equal("hello", File.ReadAllText(f.B.In("fromA/small.txt")));
+            XmlDocument receipt = new XmlDocument();
+            receipt.Load(f.B.In("fromA/xml/small.txt.xml"));
+            Assert.Equal(f.GuidA.ToString(), receipt.SelectSingleNode("/message/from/@guid").Value);
+            Assert.True(File.Exists(f.B.In("fromA/xml/small.txt.sig0.xml")));
+
+            f.A.SendReceive();
+            Assert.Equal(deliveries + 2, Directory.GetFiles(f.A.In("archive"), "*.delivery.xml").Length);
+
+            TStats afterA = f.A.Proxy.GetStats(), afterB = f.B.Proxy.GetStats();
+            Assert.Equal(before.FilesSent + 2, afterA.FilesSent);
+            Assert.Equal(beforeB.FilesRecv + 2, afterB.FilesRecv);
+            Assert.True(afterA.BytesSent > before.BytesSent + big.Length);
+            Assert.True(afterB.BytesRecv > beforeB.BytesRecv + big.Length);
+        }
+    }
+}
