@@ -66,10 +66,10 @@ namespace FendeTra.Tests
             return Process.Start(psi);
         }
 
-        /// <summary>Saves the config into the program folder and starts the client under the launcher.</summary>
+        /// <summary>Saves the config into the program folder, unless the client has one there, and starts the client under the launcher.</summary>
         public ClientHost Start(string childArgs = "")
         {
-            if (childArgs == "")
+            if (childArgs == "" && !File.Exists(In("FendeTra.config")))
                 Config.Save(In("FendeTra.config"));
             Process = Run("mono", "Soltedex.exe /A:FendeTraExecutable" + (childArgs == "" ? "" : " -- " + childArgs));
             WaitForPort();

@@ -128,5 +128,90 @@ namespace FendeTra.Tests
             Assert.True(afterA.BytesSent > before.BytesSent + big.Length);
             Assert.True(afterB.BytesRecv > beforeB.BytesRecv + big.Length);
         }
+    
+        /// <summary>Kills the client once its transaction file shows a transfer under way.</summary>
+        static void KillMidway(ClientHost host, string transaction)
+        {
+            ClientHost.Wait(() =>
+            {
+                try
+                {
+                    XmlDocument xml = new XmlDocument();
+                    xml.Load(host.In("transactions/" + transaction));
+                    long done = long.Parse(xml.SelectSingleNode("//sizeProcessed").InnerText), total = long.Parse(xml.SelectSingleNode("//sizeTotal").InnerText);
+                    return done > 0 && done < total / 2;
+                }
+                catch (Exception) { return false; }
+            }, transaction + " under way");
+            host.Process.Kill();
+            host.Process.WaitForExit();
+        }
+
+        [Fact]
+        public void TransferStoppedMidwayResumesAtTheNextStart()
+        {
+            byte[] big = new byte[400000];
+            new Random(5).NextBytes(big);
+            File.WriteAllBytes(f.A.In("outbox/resumed.txt"), big);
+            f.A.Proxy.Wakeup();
+            KillMidway(f.A, "outgoing.xml");
+            f.A.Start();
+            f.A.SendReceive();
+            Assert.Contains("Recovering outgoing transaction.", f.A.Log);
+            Assert.False(File.Exists(f.A.In("transactions/outgoing.xml")));
+
+            f.B.Proxy.Wakeup();
+            KillMidway(f.B, "incoming.xml");
+            f.B.Start();
+            f.B.SendReceive();
+            Assert.Contains("Recovering incoming transaction.", f.B.Log);
+            Assert.Equal(big, File.ReadAllBytes(f.B.In("fromA/resumed.txt")));
+            f.B.SendReceive();
+            Assert.False(File.Exists(f.B.In("fromA/resumed.txt.1")));
+            f.A.SendReceive();
+        }
+
+        [Fact]
+        public void WithoutTheServerTheFileWaitsAndAForgedReplyIsRefused()
+        {
+            File.WriteAllText(f.A.In("outbox/later.txt"), "later");
+            f.Server.Stop();
+            try
+            {
+                int failures = ClientHost.Count(f.A.Log, "Connection failed");
+                f.A.SendReceive();
+                Assert.Equal(failures + 1, ClientHost.Count(f.A.Log, "Connection failed"));
+                Assert.Equal(ClientErrors.UnableToConnect, f.A.Proxy.GetStats().Error);
+                // The file is still in the outbox, or in the transaction that goes out first at
+                // the next send, when the recipient's key was known already.
+                Assert.True(File.Exists(f.A.In("outbox/later.txt")) || File.Exists(f.A.In("transactions/outgoing.xml")));
+            }
+            finally
+            {
+                f.Server.Start();
+            }
+            // What went into the transaction goes out now, and its receipt comes back.
+            if (File.Exists(f.A.In("transactions/outgoing.xml")))
+            {
+                f.A.SendReceive();
+                f.B.SendReceive();
+                Assert.Equal("later", File.ReadAllText(f.B.In("fromA/later.txt")));
+                f.A.SendReceive();
+            }
+            File.Delete(f.A.In("outbox/later.txt"));
+
+            // A server that signs with another key under the name of the real one.
+            using (ServerHost forged = new ServerHost().Start())
+            using (ClientHost client = new ClientHost(forged.Port))
+            {
+                forged.Stop();
+                File.Copy(Path.Combine(f.Server.Data, "ca.cer"), Path.Combine(forged.Data, "ca.cer"), true);
+                forged.Start();
+                client.Start();
+                client.SendReceive();
+                Assert.Contains("Verify failed", client.Log);
+                Assert.Contains("Connection failed", client.Log);
+            }
+        }
     }
 }
