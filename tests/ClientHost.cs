@@ -95,9 +95,16 @@ namespace FendeTra.Tests
             get { return (IClientProxy)Activator.GetObject(typeof(IClientProxy), "tcp://127.0.0.1:" + Port + "/clientproxy"); }
         }
 
+        /// <summary>The client's log, the rotated parts first.</summary>
         public string Log
         {
-            get { try { return File.ReadAllText(In("log/FendeTra.log")); } catch (IOException) { return ""; } }
+            get
+            {
+                string log = "";
+                foreach (string part in new[] { ".5", ".4", ".3", ".2", ".1", "" })
+                    try { log += File.ReadAllText(In("log/FendeTra.log" + part)); } catch (IOException) { }
+                return log;
+            }
         }
 
         int Cycles

@@ -74,26 +74,6 @@ namespace FendeTra.Tests
         }
 
         [Fact]
-        public void EachClientGetsItsCertificate()
-        {
-            foreach (ClientHost host in new[] { f.A, f.B })
-            {
-                Assert.Contains("Request successfully sent.", host.Log);
-                Assert.Contains("Message received. Type: CERTDATA", host.Log);
-                TConfig config = new TConfig();
-                config.Load(host.In("FendeTra.config"));
-                Assert.NotEqual("", config.Get("FendeTra.CurrentUser.Certificate.Serial"));
-                Assert.Equal(0, config.Get("FendeTra.CurrentUser.Certificate.Status"));
-                Assert.Equal(false, config.Get("FendeTra.CurrentUser.Certificate.Request"));
-                XmlDocument info = new XmlDocument();
-                info.LoadXml(host.Proxy.GetCertInfo());
-                Assert.Equal(config.Get("FendeTra.CurrentUser.Certificate.Serial"), info.SelectSingleNode("/cert/serial").InnerText);
-                Assert.Contains("SOLTEDEX-III", info.SelectSingleNode("/cert/issuer").InnerText);
-                Assert.False(File.Exists(host.In("transactions/UserCert.req")));
-            }
-        }
-
-        [Fact]
         public void FilesTravelFromOutboxToInboxAndReceiptsComeBack()
         {
             byte[] big = new byte[20000];

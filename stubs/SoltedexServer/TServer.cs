@@ -382,7 +382,7 @@ namespace Soltedex.Server
 			}
 			if (type == "CLIENTCONFIGDATA" || type == "CLIENTLOGDATA")
 			{
-				string file = Path.Combine(Folder(type == "CLIENTCONFIGDATA" ? "config" : "logs"), sender + "-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".zip");
+				string file = Path.Combine(Folder(type == "CLIENTCONFIGDATA" ? "config" : "logs"), sender + "-" + DateTime.UtcNow.Ticks + ".zip");
 				File.WriteAllBytes(file, ((TBinaryData)content).ToArray());
 				Console.WriteLine("Stored {0}", file);
 				return Reply(header, "MESSAGEACK", null, 0, 0, client);
