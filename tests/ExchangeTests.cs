@@ -32,9 +32,13 @@ namespace FendeTra.Tests
             B.Config.Set("FendeTra.SimpleIO.Inbox1.Mask", "*.txt");
             B.Config.Set("FendeTra.SimpleIO.Inbox", "inbox");
             B.Config.Set("FendeTra.SimpleIO.InboxXML", "inbox");
-            foreach (string dir in new[] { "outbox", "archive" })
+            B.Config.Set("FendeTra.SimpleIO.NumDirs", 1);
+            B.Config.Set("FendeTra.SimpleIO.Directory1.Path", "outbox");
+            B.Config.Set("FendeTra.SimpleIO.Directory1.To", GuidA);
+            B.Config.Set("FendeTra.SimpleIO.Directory1.Mask", "*");
+            foreach (string dir in new[] { "outbox", "archive", "inbox" })
                 Directory.CreateDirectory(A.In(dir));
-            foreach (string dir in new[] { "fromA/xml", "inbox" })
+            foreach (string dir in new[] { "outbox", "fromA/xml", "inbox" })
                 Directory.CreateDirectory(B.In(dir));
             A.Start();
             B.Start();
@@ -91,8 +95,11 @@ namespace FendeTra.Tests
             Assert.Equal(big, File.ReadAllBytes(f.A.In("archive/big.txt")));
             Assert.True(File.Exists(f.A.In("archive/small.txt.xml")));
 
+            File.WriteAllText(f.B.In("outbox/back.dat"), "back");
             f.B.SendReceive();
             Assert.Equal(big, File.ReadAllBytes(f.B.In("fromA/big.txt")));
+            // Without archiving the sent file is deleted.
+            Assert.False(File.Exists(f.B.In("outbox/back.dat")));
             Assert.Equal("hello", File.ReadAllText(f.B.In("fromA/small.txt")));
             XmlDocument receipt = new XmlDocument();
             receipt.Load(f.B.In("fromA/xml/small.txt.xml"));
@@ -101,10 +108,14 @@ namespace FendeTra.Tests
 
             f.A.SendReceive();
             Assert.Equal(deliveries + 2, Directory.GetFiles(f.A.In("archive"), "*.delivery.xml").Length);
+            // No inbox rule of A's matches: the file lands in the default inbox (inbox\\).
+            Assert.Equal("back", File.ReadAllText(f.A.In("inbox/back.dat")));
+            f.B.SendReceive();
 
             TStats afterA = f.A.Proxy.GetStats(), afterB = f.B.Proxy.GetStats();
             Assert.Equal(before.FilesSent + 2, afterA.FilesSent);
             Assert.Equal(beforeB.FilesRecv + 2, afterB.FilesRecv);
+            Assert.Equal(beforeB.FilesSent + 1, afterB.FilesSent);
             Assert.True(afterA.BytesSent > before.BytesSent + big.Length);
             Assert.True(afterB.BytesRecv > beforeB.BytesRecv + big.Length);
         }
