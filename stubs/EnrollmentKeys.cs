@@ -14,6 +14,7 @@ using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Operators;
 using Org.BouncyCastle.Crypto.Parameters;
+using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Pkcs;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
@@ -28,9 +29,12 @@ internal static class EnrollmentKeys
     /// </summary>
     public static string CreateRequest(X509Name subject, int keySize, X509Extensions extensions)
     {
+        if (keySize % 8 != 0) throw new ArgumentException("The key size must be whole bytes.");
         IAsymmetricCipherKeyPairGenerator generator = GeneratorUtilities.GetKeyPairGenerator("RSA");
         generator.Init(new KeyGenerationParameters(new SecureRandom(), keySize));
-        AsymmetricCipherKeyPair pair = generator.GenerateKeyPair();
+        AsymmetricCipherKeyPair pair;
+        do pair = generator.GenerateKeyPair();
+        while (!FullLength((RsaPrivateCrtKeyParameters)pair.Private));
         Persist(PendingName(SubjectPublicKeyInfoFactory.CreateSubjectPublicKeyInfo(pair.Public)),
             DotNetUtilities.ToRSAParameters((RsaPrivateCrtKeyParameters)pair.Private));
 
@@ -74,6 +78,21 @@ internal static class EnrollmentKeys
         pending.PersistKeyInCsp = false;
         pending.Clear();
         return certificate;
+    }
+
+    // Mono hands a stored key to BoringSSL as DER with each part zero-padded to its full size,
+    // and BoringSSL refuses a part padded so (its certificate then shows no private key): a key
+    // with a part shorter than its size is made again. Such a key comes soon only for key sizes
+    // in whole bytes.
+    static bool FullLength(RsaPrivateCrtKeyParameters key)
+    {
+        return Bytes(key.Exponent) == Bytes(key.Modulus) && Bytes(key.DP) == Bytes(key.P)
+            && Bytes(key.DQ) == Bytes(key.Q) && Bytes(key.QInv) == Bytes(key.P);
+    }
+
+    static int Bytes(BigInteger value)
+    {
+        return (value.BitLength + 7) / 8;
     }
 
     static string PendingName(SubjectPublicKeyInfo publicKey)
