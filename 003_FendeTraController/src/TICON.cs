@@ -135,6 +135,9 @@ namespace FendeTra.Controller {
 			if( disposing ) {
 				//Timer anhalten
 				iconUpdateTimer.Dispose();
+				// Mono's NotifyIcon(IContainer) does not join the container; left to its finalizer,
+				// it leaves the tray after the display is gone and the launcher reports a crash.
+				notifyIcon.Dispose();
 				if( components != null ) {
 					components.Dispose();
 				}
