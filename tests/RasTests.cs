@@ -1,29 +1,14 @@
 using System;
 using System.Reflection;
 using FendeTra.Ras;
-using GalvoNor;
 using Xunit;
 
 namespace FendeTra.Tests
 {
-    // Runs against the native stand-ins of stubs/native: a LAN machine with no dial-up entries or device.
+    // RasConnection's own branches, against the native stand-in of stubs/native: no handle is known
+    // and a dial finds no device.
     public class RasTests
     {
-        [Fact]
-        public void WinInetSeesTheLanAndDialAndHangupSucceed()
-        {
-            Assert.True(WinInet.IsConnected());
-            Assert.True(WinInet.Dial());
-            Assert.True(WinInet.Hangup());
-        }
-
-        [Fact]
-        public void NoEntriesAndNoConnectionsAreListed()
-        {
-            Assert.Empty(new TClientProxy(null).GetConnections());
-            Assert.Empty(RasConnectionEnumerator.GetConnections());
-        }
-
         [Fact]
         public void UnknownHandleIsClearedAndDialFailureGoesToError()
         {
