@@ -120,22 +120,34 @@ namespace FendeTra.Tests
             Assert.True(afterB.BytesRecv > beforeB.BytesRecv + big.Length);
         }
     
-        /// <summary>Kills the client once its transaction file shows a transfer under way.</summary>
+        /// <summary>
+        /// Kills the client once its transaction file shows a transfer under way. The client is
+        /// paused while the file is read, so that it is not killed in the middle of writing it.
+        /// </summary>
         static void KillMidway(ClientHost host, string transaction)
         {
             ClientHost.Wait(() =>
             {
+                Signal(host, "STOP");
                 try
                 {
                     XmlDocument xml = new XmlDocument();
                     xml.Load(host.In("transactions/" + transaction));
                     long done = long.Parse(xml.SelectSingleNode("//sizeProcessed").InnerText), total = long.Parse(xml.SelectSingleNode("//sizeTotal").InnerText);
-                    return done > 0 && done < total / 2;
+                    if (done > 0 && done < total / 2)
+                        return true;
                 }
-                catch (Exception) { return false; }
+                catch (Exception) { }
+                Signal(host, "CONT");
+                return false;
             }, transaction + " under way");
             host.Process.Kill();
             host.Process.WaitForExit();
+        }
+
+        static void Signal(ClientHost host, string signal)
+        {
+            System.Diagnostics.Process.Start("kill", "-" + signal + " " + host.Process.Id).WaitForExit();
         }
 
         [Fact]
