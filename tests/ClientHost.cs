@@ -121,6 +121,14 @@ namespace FendeTra.Tests
             return text.Split(new[] { what }, StringSplitOptions.None).Length - 1;
         }
 
+        /// <summary>Presses Enter on a window with this title, which must appear.</summary>
+        public static void Acknowledge(string title)
+        {
+            Process xdotool = Process.Start(new ProcessStartInfo("xdotool", "search --sync --name \"" + title + "\" key --window %1 Return") { UseShellExecute = false });
+            if (!xdotool.WaitForExit(30000))
+                throw new TimeoutException("no window " + title);
+        }
+
         /// <summary>Wakes the client and waits until its send/receive is over.</summary>
         public void SendReceive()
         {

@@ -10,13 +10,6 @@ namespace FendeTra.Tests
 {
     public class ControllerTests
     {
-        /// <summary>Presses Enter on a window of the controller, which must appear.</summary>
-        static void Acknowledge(string title)
-        {
-            Process xdotool = Process.Start(new ProcessStartInfo("xdotool", "search --sync --name \"" + title + "\" key --window %1 Return") { UseShellExecute = false });
-            Assert.True(xdotool.WaitForExit(30000), "no window " + title);
-        }
-
         static void Command(ClientHost host, string command)
         {
             Process controller = host.Run("mono", "Soltedex.exe -- " + command);
@@ -53,7 +46,7 @@ namespace FendeTra.Tests
                 Assert.True(host.Process.WaitForExit(30000), "the client did not stop");
 
                 Process controller = host.Run("mono", "Soltedex.exe -- /SENDRECV");
-                Acknowledge("^FendeTra Controller$");
+                ClientHost.Acknowledge("^FendeTra Controller$");
                 Assert.True(controller.WaitForExit(30000), "the controller did not end");
             }
         }
@@ -73,7 +66,7 @@ namespace FendeTra.Tests
                 try
                 {
                     // The dialog opens with the accept choice taken; Enter is its OK.
-                    Acknowledge("FendeTra Certificate");
+                    ClientHost.Acknowledge("FendeTra Certificate");
                     ClientHost.Wait(() => ClientHost.Count(host.Log, "Started successfully") == 2, "restart with the new status");
                     TConfig saved = new TConfig();
                     saved.Load(host.In("FendeTra.config"));

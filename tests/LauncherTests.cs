@@ -8,13 +8,6 @@ namespace FendeTra.Tests
 {
     public class LauncherTests
     {
-        /// <summary>Presses Enter on the launcher's message box, which must appear.</summary>
-        static void Acknowledge(string title)
-        {
-            Process xdotool = Process.Start(new ProcessStartInfo("xdotool", "search --sync --name \"" + title + "\" key --window %1 Return") { UseShellExecute = false });
-            Assert.True(xdotool.WaitForExit(30000), "no window " + title);
-        }
-
         [Fact]
         public void LauncherPassesItsArgumentsAndReportsWrongOnes()
         {
@@ -29,13 +22,13 @@ namespace FendeTra.Tests
                 psi.UseShellExecute = false;
                 psi.EnvironmentVariables["HOME"] = host.In("home");
                 host.Process = Process.Start(psi);
-                Acknowledge("SOLTEDEX Wrapper");
+                ClientHost.Acknowledge("SOLTEDEX Wrapper");
                 host.WaitForPort();
                 host.Proxy.Exit();
                 Assert.True(host.Process.WaitForExit(30000));
 
                 Process missing = host.Run("mono", "Soltedex.exe /A:Missing");
-                Acknowledge("SOLTEDEX Wrapper");
+                ClientHost.Acknowledge("SOLTEDEX Wrapper");
                 Assert.True(missing.WaitForExit(30000));
             }
         }
