@@ -28,13 +28,18 @@ namespace FendeTra.Tests
                 Config.Set("FendeTra.Controller.Language", "en");
                 Config.Set("FendeTra.Controller.Notifier", true);
                 Config.Set("FendeTra.Controller.ExtViewer", "");
+                TClientController.Resources = new ResourceManager(typeof(TClientController));
                 using (FrmSettings settings = new FrmSettings())
                 {
                     settings.Controls.Find("txtHost", true)[0].Text = "127.0.0.1";
                     ((NumericUpDown)settings.Controls.Find("numPort", true)[0]).Value = host.Port;
-                    settings.Show();
-                    ((Button)settings.Controls.Find("btnOK", true)[0]).PerformClick();
+                    settings.Shown += (s, e) => ((Button)settings.Controls.Find("btnOK", true)[0]).PerformClick();
+                    // OK ends the message loop with Restart set, so Main returns 47 and the
+                    // launcher starts the controller again with the new settings.
+                    Application.Run(settings);
                 }
+                Assert.True(TClientController.Restart);
+                TClientController.Restart = false;
                 string saved = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FendeTraController.config");
                 File.Copy(saved, host.In("FendeTraController.config"), true);
                 File.Delete(saved);

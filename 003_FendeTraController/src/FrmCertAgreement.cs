@@ -16,27 +16,27 @@ namespace FendeTra.Controller
 
 		public FrmCertAgreement()
 		{
-			Text = "FendeTra Certificate";
+			Text = TClientController.Resources.GetString("FrmCertAgreement.Text");
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;
 			ClientSize = new Size(460, 270);
 
 			Label lblInfo = new Label();
-			lblInfo.Text = "A certificate has been issued for you. Do you accept it?";
+			lblInfo.Text = TClientController.Resources.GetString("FrmCertAgreement.Info");
 			lblInfo.SetBounds(10, 10, 440, 20);
 			txtCertificate.Multiline = true;
 			txtCertificate.ReadOnly = true;
 			txtCertificate.ScrollBars = ScrollBars.Vertical;
 			txtCertificate.SetBounds(10, 35, 440, 120);
-			rbAccept.Text = "I accept the certificate.";
+			rbAccept.Text = TClientController.Resources.GetString("FrmCertAgreement.Accept");
 			rbAccept.Checked = true;
 			rbAccept.SetBounds(10, 165, 440, 22);
-			rbReject.Text = "I reject the certificate.";
+			rbReject.Text = TClientController.Resources.GetString("FrmCertAgreement.Reject");
 			rbReject.SetBounds(10, 190, 440, 22);
 
 			Button btnOK = new Button();
-			btnOK.Text = "OK";
+			btnOK.Text = TClientController.Resources.GetString("Button.OK");
 			btnOK.DialogResult = DialogResult.OK;
 			btnOK.SetBounds(375, 235, 75, 25);
 

@@ -20,7 +20,7 @@ namespace FendeTra.Controller
 
 		public FrmSettings()
 		{
-			Text = "FendeTra Controller Settings";
+			Text = TClientController.Resources.GetString("FrmSettings.Text");
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;
@@ -39,17 +39,17 @@ namespace FendeTra.Controller
 				if (!cmbLanguage.Items.Contains(c.Name)) cmbLanguage.Items.Add(c.Name);
 			cmbLanguage.SelectedItem = (string)Config.Get("FendeTra.Controller.Language");
 			chkNotifier.Name = "chkNotifier";
-			chkNotifier.Text = "Show notices";
+			chkNotifier.Text = TClientController.Resources.GetString("FrmSettings.Notifier");
 			chkNotifier.Checked = (bool)Config.Get("FendeTra.Controller.Notifier");
 			txtExtViewer.Name = "txtExtViewer";
 			txtExtViewer.Text = (string)Config.Get("FendeTra.Controller.ExtViewer");
 
 			Control[] fields = {txtHost, numPort, cmbLanguage, chkNotifier, txtExtViewer};
-			string[] labels = {"Client host:", "Client port:", "Language:", "", "External viewer:"};
+			string[] labels = {"Host", "Port", "Language", null, "ExtViewer"};
 			for (int i = 0; i < fields.Length; i++)
 			{
 				Label l = new Label();
-				l.Text = labels[i];
+				l.Text = labels[i] == null ? "" : TClientController.Resources.GetString("FrmSettings." + labels[i]);
 				l.SetBounds(10, 13 + i * 28, 110, 20);
 				fields[i].SetBounds(120, 10 + i * 28, 270, 22);
 				Controls.Add(l);
@@ -58,11 +58,11 @@ namespace FendeTra.Controller
 
 			Button btnOK = new Button();
 			btnOK.Name = "btnOK";
-			btnOK.Text = "OK";
+			btnOK.Text = TClientController.Resources.GetString("Button.OK");
 			btnOK.SetBounds(235, 155, 75, 25);
 			btnOK.Click += new EventHandler(btnOK_Click);
 			Button btnCancel = new Button();
-			btnCancel.Text = "Cancel";
+			btnCancel.Text = TClientController.Resources.GetString("Button.Cancel");
 			btnCancel.SetBounds(315, 155, 75, 25);
 			btnCancel.Click += new EventHandler(btnCancel_Click);
 			Controls.Add(btnOK);
@@ -74,14 +74,16 @@ namespace FendeTra.Controller
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			// Stored as TClientController's defaults are: the port as a string. Host, port and
-			// language are read at the controller's next start.
+			// language are read when the controller starts, so it ends with Restart set and the
+			// launcher starts it again.
 			Config.Set("FendeTra.Controller.Host", txtHost.Text);
 			Config.Set("FendeTra.Controller.Port", ((int)numPort.Value).ToString());
 			Config.Set("FendeTra.Controller.Language", (string)cmbLanguage.SelectedItem);
 			Config.Set("FendeTra.Controller.Notifier", chkNotifier.Checked);
 			Config.Set("FendeTra.Controller.ExtViewer", txtExtViewer.Text);
 			Config.Current.Save(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FendeTraController.config"));
-			Close();
+			TClientController.Restart = true;
+			TClientController.Exit();
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e)

@@ -9,12 +9,12 @@ namespace FendeTra.Controller
 	/// </summary>
 	public class FrmStatistics : Form
 	{
-		private static readonly string[] names = {"Started", "Files sent", "Bytes sent", "Files received", "Bytes received", "Transfer time", "Status", "Next event", "Version", "Error", "Current file"};
+		private static readonly string[] names = {"Started", "FilesSent", "BytesSent", "FilesRecv", "BytesRecv", "TransferTime", "Status", "NextEvent", "Version", "Error", "CurrentFile"};
 		private Label[] values = new Label[names.Length];
 
 		public FrmStatistics()
 		{
-			Text = "FendeTra Statistics";
+			Text = TClientController.Resources.GetString("FrmStatistics.Text");
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;
@@ -23,7 +23,7 @@ namespace FendeTra.Controller
 			for (int i = 0; i < names.Length; i++)
 			{
 				Label name = new Label();
-				name.Text = names[i] + ":";
+				name.Text = TClientController.Resources.GetString("FrmStatistics." + names[i]);
 				name.SetBounds(10, 10 + i * 22, 110, 20);
 				values[i] = new Label();
 				values[i].SetBounds(120, 10 + i * 22, 290, 20);
@@ -33,7 +33,7 @@ namespace FendeTra.Controller
 			}
 
 			Button btnClose = new Button();
-			btnClose.Text = "Close";
+			btnClose.Text = TClientController.Resources.GetString("Button.Close");
 			btnClose.SetBounds(335, ClientSize.Height - 35, 75, 25);
 			btnClose.Click += new EventHandler(btnClose_Click);
 			Controls.Add(btnClose);

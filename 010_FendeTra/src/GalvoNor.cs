@@ -209,7 +209,8 @@ namespace FendeTra {
 	
 	/// <summary>
 	/// The controller indexes its icons by these numbers: 2 working, 3 sending, 4 receiving,
-	/// 6 disconnected. Waiting is the idle state, which the controller calls Connected.
+	/// 6 disconnected. Waiting is the idle state, which the controller calls Connected; None is
+	/// what the client sets while it works, when it is woken and between its phases.
 	/// </summary>
 	public enum ClientStatus{
 		Starting,
@@ -220,7 +221,7 @@ namespace FendeTra {
 		Stopping,
 		Stopped,
 		Unknown,
-		None = Waiting,
+		None = Working,
 		Running = Waiting,
 		Connected = Waiting,
 		Disconnected = Stopped

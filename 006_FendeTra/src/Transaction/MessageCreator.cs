@@ -726,10 +726,6 @@ namespace FendeTra.Transaction {
     /// Acknowledging sends hashes of both received blocks and expects MESSAGEEOT; connection errors
     /// reach the caller, other errors are only logged.
     /// </summary>
-    public void Finish() {
-      Finish(false);
-    }
-
     public void Finish(bool acknowledge) {
       if (acknowledge) {
         Log.Write(LogLevels.INFO, "Finishing transaction.");
@@ -776,6 +772,10 @@ namespace FendeTra.Transaction {
           File.Delete(fileName);
         } catch { }
       }
+    }
+
+    public void Finish() {
+      Finish(false);
     }
   }
 }
