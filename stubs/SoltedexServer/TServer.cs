@@ -132,6 +132,14 @@ namespace Soltedex.Server
 			return path;
 		}
 
+		/// <summary>
+		/// A new entry of the user's queue; entries sort by the time they were made.
+		/// </summary>
+		private string QueueEntry(Guid user, Guid id)
+		{
+			return Folder("queue", user.ToString(), DateTime.UtcNow.Ticks.ToString("D20") + "-" + id);
+		}
+
 		private X509Certificate2 FindCertificate(Guid user, string keyID)
 		{
 			string dir = Folder("certs", user.ToString());
@@ -338,7 +346,7 @@ namespace Soltedex.Server
 			Guid to = new Guid(Value(message.Header, "/service/to/@guid"));
 			if (to != ServerGuid)
 			{
-				string entry = Folder("queue", to.ToString(), DateTime.UtcNow.Ticks.ToString("D20") + "-" + transaction);
+				string entry = QueueEntry(to, transaction);
 				File.WriteAllBytes(Path.Combine(entry, "I"), message.BlockI);
 				File.WriteAllBytes(Path.Combine(entry, "II"), message.BlockII.ToArray());
 				return Reply(header, "MESSAGEACK", null, 0, 0, client);
@@ -361,7 +369,7 @@ namespace Soltedex.Server
 					throw new TSoltedexException("PKCS#10 signature does not verify.");
 				X509Certificate2 issued = Issue(new X509CertificateParser().ReadCertificate(certificate.RawData).SubjectDN, pkcs10.GetCertificationRequestInfo().Subject, pkcs10.GetPublicKey(), DotNetUtilities.GetRsaKeyPair(key).Private, 2);
 				SaveCertificate(sender, issued);
-				string entry = Folder("queue", sender.ToString(), DateTime.UtcNow.Ticks.ToString("D20") + "-" + Guid.NewGuid());
+				string entry = QueueEntry(sender, Guid.NewGuid());
 				File.WriteAllText(Path.Combine(entry, "type"), "CERTDATA");
 				CertData(issued).Data.Save(Path.Combine(entry, "data.xml"));
 				Console.WriteLine("Issued certificate {0} for {1}", KeyID(issued), issued.Subject);
@@ -398,7 +406,7 @@ namespace Soltedex.Server
 		{
 			foreach (string file in Directory.GetFileSystemEntries(Folder("send"), user + ".*"))
 			{
-				string entry = Folder("queue", user.ToString(), DateTime.UtcNow.Ticks.ToString("D20") + "-" + Guid.NewGuid());
+				string entry = QueueEntry(user, Guid.NewGuid());
 				File.WriteAllText(Path.Combine(entry, "type"), Path.GetExtension(file).Substring(1));
 				if (Directory.Exists(file))
 				{

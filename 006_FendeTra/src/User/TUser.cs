@@ -15,7 +15,7 @@ namespace FendeTra.User {
 	public class TUser {
 		private string name;
 		private Guid guid;
-		private TCertificate certificate;
+		protected TCertificate certificate;
 		private Hashtable certificates=new Hashtable();
 
 		public TUser(string name, Guid guid) {
@@ -90,8 +90,6 @@ namespace FendeTra.User {
 	/// The user of this client. Its keys come from its certificates in the current user's store.
 	/// </summary>
 	public class TCurrentUser : TUser {
-		private TCertificate certificate;
-
 		public TCurrentUser() : base(ClientConfig.UserName, ClientConfig.UserGuid) {
 			FindCertificate(null);
 		}
