@@ -46,7 +46,7 @@ namespace FendeTra.Tests
             B.SendReceive();
         }
 
-        ClientHost Client(string name, Guid guid)
+        public ClientHost Client(string name, Guid guid)
         {
             ClientHost host = new ClientHost(Server.Port);
             host.Config.Set("FendeTra.CurrentUser.Name", name);
@@ -120,6 +120,29 @@ namespace FendeTra.Tests
             Assert.True(afterB.BytesRecv > beforeB.BytesRecv + big.Length);
         }
     
+        [Fact]
+        public void FileThatCannotBeArchivedWaitsForItsRetry()
+        {
+            Guid guid = Guid.NewGuid();
+            using (ClientHost c = f.Client("C", guid))
+            {
+                c.Config.Set("FendeTra.SimpleIO.NumDirs", 1);
+                c.Config.Set("FendeTra.SimpleIO.Directory1.Path", "outbox");
+                c.Config.Set("FendeTra.SimpleIO.Directory1.To", guid);
+                c.Config.Set("FendeTra.SimpleIO.Directory1.Mask", "*");
+                c.Config.Set("FendeTra.SimpleIO.Archive", true);
+                c.Config.Set("FendeTra.SimpleIO.ArchiveDir", "missing");
+                Directory.CreateDirectory(c.In("outbox"));
+                c.Start();
+                c.SendReceive();
+                File.WriteAllText(c.In("outbox/kept.txt"), "kept");
+                c.SendReceive();
+                c.SendReceive();
+                Assert.Equal(1, ClientHost.Count(c.Log, "Error while deleting file"));
+                Assert.Equal("kept", File.ReadAllText(c.In("outbox/kept.txt")));
+            }
+        }
+
         /// <summary>
         /// Kills the client once its transaction file shows a transfer under way. The client is
         /// paused while the file is read, so that it is not killed in the middle of writing it.

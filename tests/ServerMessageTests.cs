@@ -6,6 +6,8 @@ using FendeTra.User;
 using ICSharpCode.SharpZipLib.Zip;
 using Soltedex;
 using Soltedex.Packet;
+using Soltedex.Packet.Cryptography;
+using FendeTra.Transaction;
 using Xunit;
 
 namespace FendeTra.Tests
@@ -179,6 +181,22 @@ namespace FendeTra.Tests
             TSoltedexException e = Assert.Throws<TSoltedexException>(() => new TMainModule().Unzip(new TBinaryData(bytes), dir));
             Assert.Contains("outside", e.Message);
             Assert.False(File.Exists(Path.Combine(dir, "../escaped.txt")));
+        }
+
+        [Fact]
+        public void ServerCertificateTypeDoesNotSkipTheSignatureCheck()
+        {
+            // Block I claims the type of the server's certificate reply and is signed with a key
+            // that is not the sender's.
+            XmlDocument xml = XmlHelper.CreateXmlDocument("message");
+            UserDirectory.GetCurrentUser().AddToXml(xml, "from");
+            UserDirectory.GetCurrentUser().AddToXml(xml, "to");
+            XmlHelper.AddElement(xml, "type", null, "messagetype=SRVCERTDATA");
+            XmlHelper.AddElement(xml, "datetime-created", null, "tick=0");
+            TData block = new TXmlData(xml);
+            TData signed = PacketHelper.Sign(block, THash.Create(block, HashAlgorithms.SHA256), new TRSAPrivateKey(new System.Security.Cryptography.RSACryptoServiceProvider(1024), "0102"));
+            TSoltedexException e = Assert.Throws<TSoltedexException>(() => new TMessage(new TPMessage(null, TData.ParseData(signed.Marshal()), null), new MemoryStream()));
+            Assert.Equal("Block I verify failed", e.Message);
         }
 
         [Fact]

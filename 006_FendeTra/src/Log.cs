@@ -35,9 +35,15 @@ namespace FendeTra
 		public static void Write(LogLevels logLevel, string format, params object[] arg)
 		{
 			StreamWriter sw = new StreamWriter(path, true);
-			sw.Write(dateTime()+"  ");
-			sw.WriteLine(format, arg);
-			sw.Close();
+			try
+			{
+				sw.Write(dateTime()+"  ");
+				sw.WriteLine(format, arg);
+			}
+			finally
+			{
+				sw.Close();
+			}
 		}
 
 		/// <summary>

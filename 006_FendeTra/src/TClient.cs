@@ -170,7 +170,7 @@ namespace FendeTra
 				if (version != null)
 				{
 					RemotingServices.Disconnect(version);
-					clientProxy = null;
+					version = null;
 				}
 				if (channel != null)
 				{

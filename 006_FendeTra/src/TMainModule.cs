@@ -164,23 +164,39 @@ namespace FendeTra {
 					if (!System.IO.Directory.Exists(Path.GetDirectoryName(file))) 
 						System.IO.Directory.CreateDirectory(Path.GetDirectoryName(file));
 					FileStream fileStream=File.Create(file);
-					PacketHelper.CopyStream(stream,fileStream);
-					fileStream.Close();
+					try {
+						PacketHelper.CopyStream(stream,fileStream);
+					}
+					finally {
+						fileStream.Close();
+					}
 				}
 			}
 		}
 
 		private void CreateZip(string zip, string[] files) {
 			ZipOutputStream stream=new ZipOutputStream(File.Create(zip));
-			stream.SetLevel(5);
-			for (int file = 0; file < files.Length; file++) {
-				FileStream fileStream=File.OpenRead(files[file]);
-				ZipEntry zipEntry=new ZipEntry(files[file]);
-				stream.PutNextEntry(zipEntry);
-				PacketHelper.CopyStream(fileStream,stream);
-				fileStream.Close();
+			try {
+				stream.SetLevel(5);
+				for (int file = 0; file < files.Length; file++) {
+					FileStream fileStream=File.OpenRead(files[file]);
+					try {
+						ZipEntry zipEntry=new ZipEntry(files[file]);
+						stream.PutNextEntry(zipEntry);
+						PacketHelper.CopyStream(fileStream,stream);
+					}
+					finally {
+						fileStream.Close();
+					}
+				}
+				stream.Finish();
 			}
-			stream.Finish();
+			catch {
+				// A partial zip would be sent as a whole one the next time.
+				stream.Close();
+				File.Delete(zip);
+				throw;
+			}
 			stream.Close();
 		}
 
@@ -216,17 +232,26 @@ namespace FendeTra {
 			}
 
 			Stream dataStream=new FileStream(zip,FileMode.Open);
-			message.Data=new TBinaryData(dataStream);
+			TTransaction trans;
+			try {
+				message.Data=new TBinaryData(dataStream);
 
-			TPMessage msg=new TPMessage(message);
-			TTransaction trans=new TTransaction(msg);
-			dataStream.Close();
+				TPMessage msg=new TPMessage(message);
+				trans=new TTransaction(msg);
+			}
+			finally {
+				dataStream.Close();
+			}
 
 			Server.Stats.CurrentFile="log.zip";
 			Server.Stats.Status=ClientStatus.Sending;
-			trans.Transfer();
-			trans.Finish();					
-			Server.Stats.Status=ClientStatus.None;
+			try {
+				trans.Transfer();
+				trans.Finish();
+			}
+			finally {
+				Server.Stats.Status=ClientStatus.None;
+			}
 			File.Delete(zip);
 		}
 
@@ -242,17 +267,26 @@ namespace FendeTra {
 				}
 
 				Stream dataStream=new FileStream(zip,FileMode.Open);
-				message.Data=new TBinaryData(dataStream);
+				TTransaction trans;
+				try {
+					message.Data=new TBinaryData(dataStream);
 
-				TPMessage msg=new TPMessage(message);
-				TTransaction trans=new TTransaction(msg);
-				dataStream.Close();
+					TPMessage msg=new TPMessage(message);
+					trans=new TTransaction(msg);
+				}
+				finally {
+					dataStream.Close();
+				}
 
 				Server.Stats.CurrentFile="config.zip";
 				Server.Stats.Status=ClientStatus.Sending;
-				trans.Transfer();
-				trans.Finish();
-				Server.Stats.Status=ClientStatus.None;
+				try {
+					trans.Transfer();
+					trans.Finish();
+				}
+				finally {
+					Server.Stats.Status=ClientStatus.None;
+				}
 				File.Delete(zip);
 
 				return true;

@@ -43,7 +43,7 @@ namespace FendeTra {
 			return data;
 		}
 
-		public TMessage(TPMessage message, Stream decryptStream) {
+		public TMessage(TPMessage message, Stream decryptStream, bool serverCertificate=false) {
 			TSignature[] sigs=null;
 			TData data=message.DataHeader;
 	
@@ -64,7 +64,7 @@ namespace FendeTra {
 			To=UserDirectory.FindByGuid(new Guid(doc.SelectSingleNode("/message/to/@guid").Value));
 			Type=doc.SelectSingleNode("/message/type/@messagetype").Value;
 
-			if (Type!="SRVCERTDATA" && !DataHelper.Verify(data, sigs, From)) {
+			if (!(serverCertificate && Type=="SRVCERTDATA") && !DataHelper.Verify(data, sigs, From)) {
 				throw new TSoltedexException("Block I verify failed");
 			}
 	
@@ -106,7 +106,7 @@ namespace FendeTra {
 					Data = new TBinaryData(decryptStream);
 				}
 		
-				if (Type!="SRVCERTDATA" && !DataHelper.Verify(Data, Signatures, From)) {
+				if (!(serverCertificate && Type=="SRVCERTDATA") && !DataHelper.Verify(Data, Signatures, From)) {
 					throw new TSoltedexException("Block II verify failed");
 				}
 			}

@@ -80,10 +80,12 @@ namespace FendeTra {
 
 		public void Wakeup() {
 			try {
-				if (sleepingThread!=null && sleepingThread.ThreadState == ThreadState.WaitSleepJoin) {
-					wakeup=true;
-					sleepingThread.Interrupt();
-					if (Server.Stats.Status==ClientStatus.Waiting) Server.Stats.Status=ClientStatus.None;
+				lock(this) {
+					if (sleepingThread!=null && sleepingThread.ThreadState == ThreadState.WaitSleepJoin) {
+						wakeup=true;
+						sleepingThread.Interrupt();
+						if (Server.Stats.Status==ClientStatus.Waiting) Server.Stats.Status=ClientStatus.None;
+					}
 				}
 			}
 			catch {
@@ -125,6 +127,9 @@ namespace FendeTra {
 					while((now=DateTime.Now)<waitUntil) {
 						Thread.Sleep(waitUntil-now);
 					}
+					// Wakeup interrupts only under this lock, so no interrupt is left pending once
+					// the thread has left this block.
+					lock(this) sleepingThread=null;
 				}
 				catch {
 				}

@@ -171,7 +171,6 @@ namespace FendeTra.IO
 
 		public void Remove()
 		{
-			skippedfiles.RemoveAll(i => i.FilePath == current);
 			string archive = ClientConfig.ArchiveDir;
 			// An outbox's own archive folder overrides the global ArchiveDir. An empty string in
 			// either means none is set.
@@ -207,6 +206,7 @@ namespace FendeTra.IO
 			{
 				File.Delete(current);
 			}
+			skippedfiles.RemoveAll(i => i.FilePath == current);
 		}
 
 		public void Delivery(TMessage m)

@@ -492,8 +492,12 @@ namespace FendeTra.Transaction {
         // The state file is rewritten whole each time, so it always reflects the last saved
         // progress.
         FileStream stream = new FileStream(fileName, FileMode.Create);
-        serializer.Serialize(stream, info);
-        stream.Close();
+        try {
+          serializer.Serialize(stream, info);
+        }
+        finally {
+          stream.Close();
+        }
       }
     }
     private TTransaction() {

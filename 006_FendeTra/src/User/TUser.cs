@@ -58,7 +58,7 @@ namespace FendeTra.User {
 			TTransaction trans=new TTransaction(request);
 			try {
 				trans.Transfer();
-				TMessage reply=new TMessage(trans.Complete(), trans.DecryptStream);
+				TMessage reply=new TMessage(trans.Complete(), trans.DecryptStream, this is TServerUser);
 				XmlNode certdata=((TXmlData)reply.Data).Data.SelectSingleNode("/data/certdata");
 				if (certdata==null)
 					return null;
@@ -73,7 +73,8 @@ namespace FendeTra.User {
 	}
 
 	/// <summary>
-	/// The server. Its certificate is asked for with SRVCERTREQ, which goes out unencrypted.
+	/// The server. Its certificate is asked for with SRVCERTREQ, which goes out unencrypted; the
+	/// SRVCERTDATA reply to it is the one message taken without verifying its signatures.
 	/// </summary>
 	public class TServerUser : TUser {
 		public TServerUser() : base(ClientConfig.ServerName, ClientConfig.ServerGuid) {
