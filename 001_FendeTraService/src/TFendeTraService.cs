@@ -20,11 +20,11 @@ namespace FendeTra.Service
 			
 			if (restart)
 				{
-				// Stop returns before the service has stopped; the pause gives it time, and Start
-				// may fail if it is still stopping.
-				Thread.Sleep(2000);
+				// Stop returns before the service has stopped, so Start waits until it has.
+				controller.WaitForStatus(ServiceControllerStatus.Stopped);
 				controller.Start();
 				}
+			controller.Close();
 			}
 
 		private System.ComponentModel.Container components = null;
@@ -92,8 +92,7 @@ namespace FendeTra.Service
 			}
 
 		/// <summary>
-		/// A failure in client.Start is only logged, so the service still reports as started even
-		/// though the client may not be running.
+		/// A failure in client.Start is logged and thrown on, so the service does not start.
 		/// </summary>
 		protected override void OnStart(string[] args)
 			{
@@ -104,6 +103,7 @@ namespace FendeTra.Service
 			catch (Exception e)
 				{
 				error(e);
+				throw;
 				}
 			}
  
