@@ -330,11 +330,11 @@ namespace JMSCOMCLIENTLib
         /// <summary>
         /// Long stream values are 32-bit int here, as with long properties.
         /// </summary>
-        [DispId(314)]
+        [DispId(315)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void writeLong([In] int param);
 
-        [DispId(315)]
+        [DispId(314)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int readLong();
 

@@ -137,8 +137,21 @@ namespace JMSCOMCLIENTLib
 		}//Constructor
 		public void Dispose()
 		{
-			// Dispose only suppresses finalization; it does not unadvise sinks or release the
-			// connection point.
+			// Dispose unadvises every sink still attached and releases the connection point, as
+			// the last remove does, then suppresses finalization.
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IJMSMessageListener_SinkHelper eventSinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}//end of class IJMSMessageListener_EventProvider

@@ -215,10 +215,10 @@ namespace JMSCOMCLIENTLib
         void writeInt([In] int param);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x13a)]
-        void writeLong([In] int param);
+        int readLong();
         [DispId(0x13b)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        int readLong();
+        void writeLong([In] int param);
         [DispId(0x13c)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         float readFloat();

@@ -368,11 +368,11 @@ namespace JMSCOMCLIENTLib
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(316)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void writeLong([System.Runtime.InteropServices.In] int param);
+        int readLong();
         
         [System.Runtime.InteropServices.DispIdAttribute(317)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        int readLong();
+        void writeLong([System.Runtime.InteropServices.In] int param);
         
         [System.Runtime.InteropServices.DispIdAttribute(318)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

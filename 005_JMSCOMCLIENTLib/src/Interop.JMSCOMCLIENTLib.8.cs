@@ -215,10 +215,10 @@ namespace JMSCOMCLIENTLib
     /// This is dispatch-only, with no FDual flag, so calls reach onMessage through IDispatch rather
     /// than through a vtable slot.
     /// </summary>
-    [Guid("D8D4E87A-D70B-4FA3-96E4-B7FC83D0F51A"), TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport]
+    [Guid("D8D4E87A-D70B-4FA3-96E4-B7FC83D0F51A"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport]
     public interface IJMSMessageListener
     {
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x65)]
         void onMessage([In, MarshalAs(UnmanagedType.Interface)] CJMSMessage pMessage);
     }
 

@@ -368,11 +368,11 @@ namespace JMSCOMCLIENTLib {
         /// writeLong and readLong carry a 32-bit int on this side, so larger values cannot be
         /// passed through them.
         /// </summary>
-        [System.Runtime.InteropServices.DispId(316)]
+        [System.Runtime.InteropServices.DispId(317)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void writeLong([System.Runtime.InteropServices.In()] int param);
         
-        [System.Runtime.InteropServices.DispId(317)]
+        [System.Runtime.InteropServices.DispId(316)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int readLong();
         
