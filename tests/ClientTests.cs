@@ -90,6 +90,19 @@ namespace FendeTra.Tests
             File.Delete(path);
         }
 
+        [Fact]
+        public void ConfigValueOfAnotherAssemblyLoadsBack()
+        {
+            string path = Path.GetTempFileName();
+            TConfig config = new TConfig();
+            config.Set("FendeTra.Server.Address", new Uri("http://127.0.0.1:4880/"));
+            config.Save(path);
+            TConfig loaded = new TConfig();
+            loaded.Load(path);
+            Assert.Equal(new Uri("http://127.0.0.1:4880/"), loaded.Get("FendeTra.Server.Address"));
+            File.Delete(path);
+        }
+
         /// <summary>
         /// A call that makes the client restart: its reply races with the restart, which can
         /// close the connection first.

@@ -79,8 +79,10 @@ namespace FendeTra {
 					}
 				}
 				// The last segment holds the value as text, and its runtime type name is kept in a
-				// "type" attribute so loading can rebuild the same type.
-				AddElement(xml, where, path.Substring(pos), en.Value.ToString(), "type=" + en.Value.GetType().FullName);
+				// "type" attribute so loading can rebuild the same type; a type outside the core
+				// library is named with its assembly, as Type.GetType needs it.
+				Type valueType = en.Value.GetType();
+				AddElement(xml, where, path.Substring(pos), en.Value.ToString(), "type=" + (valueType.Assembly == typeof(String).Assembly ? valueType.FullName : valueType.AssemblyQualifiedName));
 			}
 		}
 		
