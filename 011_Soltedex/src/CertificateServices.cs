@@ -28,8 +28,9 @@ namespace Soltedex
               objPkcs10.PrivateKey.KeyUsage = 
 				    X509PrivateKeyUsageFlags.XCN_NCRYPT_ALLOW_ALL_USAGES; // 16777215
 
-              objPkcs10.PrivateKey.ExportPolicy =
-				    X509PrivateKeyExportFlags.XCN_NCRYPT_ALLOW_EXPORT_FLAG; // 1
+              objPkcs10.PrivateKey.ExportPolicy = UserCertExportable ?
+				    X509PrivateKeyExportFlags.XCN_NCRYPT_ALLOW_EXPORT_FLAG : // 1
+				    X509PrivateKeyExportFlags.XCN_NCRYPT_ALLOW_EXPORT_NONE;  // 0
 
               objPkcs10.PrivateKey.Length = UserCertKeySize;
               CX509ExtensionKeyUsage cku = new CX509ExtensionKeyUsageClass();

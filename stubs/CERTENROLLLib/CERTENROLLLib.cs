@@ -19,7 +19,7 @@ namespace CERTENROLLLib
 
     public enum X509PrivateKeyUsageFlags { XCN_NCRYPT_ALLOW_ALL_USAGES = 16777215 }
 
-    public enum X509PrivateKeyExportFlags { XCN_NCRYPT_ALLOW_EXPORT_FLAG = 1 }
+    public enum X509PrivateKeyExportFlags { XCN_NCRYPT_ALLOW_EXPORT_NONE = 0, XCN_NCRYPT_ALLOW_EXPORT_FLAG = 1 }
 
     /// <summary>
     /// The bits of the X.509 key usage extension.
