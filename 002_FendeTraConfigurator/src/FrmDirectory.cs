@@ -55,6 +55,7 @@ namespace FendeTra.Configurator
 				{
 					components.Dispose();
 				}
+				frmUserList.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -159,9 +159,9 @@ namespace FendeTra.Configurator
         /// </summary>
         private string GetSoltedexFromGuid(string guid)
         {
-            // Only the stored attribute is lowercased by translate, so the argument must already
-            // be lowercase to match. Guid.ToString always produces lowercase.
-            XmlNode node = userList.SelectSingleNode("/userlist/user[translate(@guid, 'ABCDEFGHIJKLMNOPQRSTUVWXYZ', 'abcdefghijklmnopqrstuvwxyz')=\"" + guid + "\"]");
+            // The stored attribute is lowercased by translate and the argument by ToLowerInvariant,
+            // so either side may be typed in any case.
+            XmlNode node = userList.SelectSingleNode("/userlist/user[translate(@guid, 'ABCDEFGHIJKLMNOPQRSTUVWXYZ', 'abcdefghijklmnopqrstuvwxyz')=\"" + guid.ToLowerInvariant() + "\"]");
             if(node==null)
                 return string.Empty;
 
@@ -176,7 +176,7 @@ namespace FendeTra.Configurator
         /// </summary>
         private string GetUserNameFromGuid(string guid)
         {
-            XmlNode node = userList.SelectSingleNode("/userlist/user[translate(@guid, 'ABCDEFGHIJKLMNOPQRSTUVWXYZ', 'abcdefghijklmnopqrstuvwxyz')=\"" + guid + "\"]");
+            XmlNode node = userList.SelectSingleNode("/userlist/user[translate(@guid, 'ABCDEFGHIJKLMNOPQRSTUVWXYZ', 'abcdefghijklmnopqrstuvwxyz')=\"" + guid.ToLowerInvariant() + "\"]");
             if(node==null)
                 return guid;
 
@@ -472,6 +472,8 @@ namespace FendeTra.Configurator
 				{
 					components.Dispose();
 				}
+				frmSchedule.Dispose();
+				frmDirectory.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -20,7 +20,7 @@ namespace FendeTra.Controller
 		private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e) 
 		{
 			MessageBox.Show($"An unrecoverable error has occured. Please contact your SOLTEDEX supplier with following information. We are sorry for any inconvience.\n{e.Exception.ToString()}", "FendeTra Controller", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-			Environment.Exit(0);
+			Environment.Exit(1);
 		}
 
 		public static int Main(string[] args)
@@ -90,14 +90,14 @@ namespace FendeTra.Controller
 				// copy runs; the first match wins.
 				for(int i=0; i<args.Length; i++)
 				{
-					if(args[i].ToUpper().Equals("/SENDRECV"))
+					if(args[i].ToUpperInvariant().Equals("/SENDRECV"))
 					{
 						clientProxy.Wakeup();
 						Application.Run(new TShowMessageContext(Resources.GetString("WakeupSuccess")));
 						return;
 					}
 
-					if(args[i].ToUpper().Equals("/EXIT"))
+					if(args[i].ToUpperInvariant().Equals("/EXIT"))
 					{
 						clientProxy.Exit();
 						Application.Run(new TShowMessageContext(Resources.GetString("ExitSuccess")));

@@ -104,7 +104,7 @@ namespace FendeTra
 
 			for (int i=0; i<args.Length; i++)
 			{
-				if (args[i].ToUpper().StartsWith(("/CONFIG:")))
+				if (args[i].ToUpperInvariant().StartsWith(("/CONFIG:")))
 				{
 					configFile = args[i].Substring(8);
 				}

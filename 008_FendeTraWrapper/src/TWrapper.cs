@@ -15,7 +15,7 @@ namespace FendeTra.Wrapper
 				// A thread abort raises this event too, but it is not reported as a failure.
 				if (e is ThreadAbortException) return;
 				MessageBox.Show("An unrecoverable error has occured. Please contact your SOLTEDEX supplier with following information. We are sorry for any inconvience.\n"+e.ToString(),"SOLTEDEX Wrapper",MessageBoxButtons.OK,MessageBoxIcon.Error);
-				Environment.Exit(0);
+				Environment.Exit(1);
 			}
 			catch {}
 		}
@@ -36,7 +36,7 @@ namespace FendeTra.Wrapper
 				{
 					if (args[i].ToUpper().StartsWith("/ASSEMBLY:")||args[i].ToUpper().StartsWith("/A:"))
 						assembly=args[i].Substring(args[i].IndexOf(':')+1);
-					else if (args[i].ToUpper().StartsWith("/DIR:"))
+					else if (args[i].ToUpperInvariant().StartsWith("/DIR:"))
 						dir=args[i].Substring(args[i].IndexOf(':')+1);
 					else if (args[i]=="--")
 					{
