@@ -47,7 +47,8 @@ namespace FendeTra.Ras {
       // note : only for get
       this._Handle = conn.hrasconn;
 
-      this._Params.szPhoneNumber = conn.szPhonebook;
+      // RASCONN holds no number; an empty one makes RasDial use the entry's own number.
+      this._Params.szPhoneNumber = "";
       this._Params.szEntryName = conn.szEntryName;
       this._Params.dwSubEntry = conn.dwSubEntry;
 
@@ -166,11 +167,15 @@ namespace FendeTra.Ras {
         // _DialNotifyDelegate. With a callback, the call returns before the connection is up.
         Ras.RasCheck(Ras.RasDial(null, this._Phonebook, this._Params, 1, this._DialNotifyDelegate, ref this._Handle));
         // This needs the handle RasDial just wrote, so it must come after it. The watch thread
-        // started next waits on this event.
+        // started next waits on this event. It is cleared here, before RAS may set it, so that a
+        // drop that comes before the thread runs is not lost.
+        this._DisconnEvent.Reset();
         Ras.RasConnectionNotification(this._Handle, this._DisconnEvent.Handle, RASNOTIFICATION.RASCN_Disconnection);
         this.StartWatch();
       }
       catch ( RasException exp ) {
+        // A failed dial may still have written a handle; it is released so the next Dial dials.
+        this.HandUp();
         this.OnError(exp.ErrorCode, exp.Message);
       }
 		}
@@ -191,13 +196,14 @@ namespace FendeTra.Ras {
 			if ( state != Ras.ERROR_INVALID_HANDLE && status.rasconnstate != RASCONNSTATE.RASCS_Disconnected ) {
         try {
           Ras.RasCheck(Ras.RasHangUp(this._Handle));
-          // Polls the status at most 30 times for the line to drop. After that the handle is
-          // cleared whatever the last state was.
+          // Polls the status at most 30 times, 100 ms apart, for the line to drop. After that the
+          // handle is cleared whatever the last state was.
           for ( int i = 0 ; i < 30 ; i++ ) {
             state = Ras.RasGetConnectStatus(this._Handle, status); 
             if ( state == Ras.ERROR_INVALID_HANDLE || status.rasconnstate == RASCONNSTATE.RASCS_Disconnected ) {
               break;
             }
+            Thread.Sleep(100);
           }
         }
         catch ( RasException exp ) {
@@ -226,6 +232,10 @@ namespace FendeTra.Ras {
     /// </summary>
     private void StartWatch() {
       this.StopWatch();
+      // Clears a stop signal left set by an earlier StopWatch, which would otherwise end this
+      // watch at once. It is cleared before the thread exists, so a StopWatch that comes before
+      // the thread's first statement is not undone.
+      this._StopEvent.Reset();
       this._WatchThread = new Thread(new ThreadStart(this.RunWatch));
       this._WatchThread.Start();
     }
@@ -233,7 +243,8 @@ namespace FendeTra.Ras {
     private void StopWatch() {
       if ( this._WatchThread == null ) return;
 
-      if ( this._WatchThread.IsAlive ) {
+      // A Disconnected handler on the watch thread itself, which ends on its return, is not joined.
+      if ( this._WatchThread.IsAlive && this._WatchThread != Thread.CurrentThread ) {
         this._StopEvent.Set();
         this._WatchThread.Join();
       }
@@ -242,10 +253,6 @@ namespace FendeTra.Ras {
 
     private void RunWatch() {
       WaitHandle[] handles = new WaitHandle[]{this._StopEvent, this._DisconnEvent};
-      // Clears a stop signal left set by an earlier StopWatch, which would otherwise end this
-      // watch at once.
-      this._StopEvent.Reset();
-      this._DisconnEvent.Reset();
       while ( true ) {
         // WaitAny returns the lowest signalled index, so a stop request wins over a disconnect
         // signalled at the same moment. Either one ends the thread.
@@ -265,7 +272,11 @@ namespace FendeTra.Ras {
     /// is synchronous, so Connected is raised only after the DialNotify1 handlers return.
     /// </summary>
     private void OnDialNotify1( IntPtr hrasconn, uint unMsg, RASCONNSTATE rascs, uint dwError, uint dwExtendedError ) {
-      if ( this.DialNotify1 == null ) return;
+      RasDialNotify1EventHandler handler = this.DialNotify1;
+      if ( handler == null ) {
+        if ( rascs == RASCONNSTATE.RASCS_Connected ) this.OnConnected();
+        return;
+      }
       string msg = "";
 			if ( dwError != 0 ) {
         msg = RasException.Code2RasErrorMessage(dwError);
@@ -275,10 +286,10 @@ namespace FendeTra.Ras {
       }
       RasDialNotify1EventArgs e = new RasDialNotify1EventArgs( hrasconn, unMsg, rascs, dwError, dwExtendedError, msg );
       if ( this.SynchronizingObject != null && this.SynchronizingObject.InvokeRequired ) {
-        SynchronizingObject.Invoke(this.DialNotify1, new object[]{this,e});
+        SynchronizingObject.Invoke(handler, new object[]{this,e});
       }
       else {
-        this.DialNotify1(this, e);
+        handler(this, e);
       }
       if ( e.ConnectionState == RASCONNSTATE.RASCS_Connected )
         this.OnConnected();
@@ -296,24 +307,30 @@ namespace FendeTra.Ras {
     }
 
     private void OnConnected() {
-      if ( this.Connected == null ) return;
+      EventHandler handler = this.Connected;
+      if ( handler == null ) return;
       EventArgs e = new EventArgs();
       if ( this.SynchronizingObject != null && this.SynchronizingObject.InvokeRequired ) {
-        this.SynchronizingObject.Invoke(this.Connected, new object[]{this,e});
+        this.SynchronizingObject.Invoke(handler, new object[]{this,e});
       }
       else {
-        this.Connected(this,e);
+        handler(this,e);
       }
     }
 
+    /// <summary>
+    /// Posted with BeginInvoke, so the watch thread never waits for the synchronizing thread,
+    /// which may itself be joining it in StopWatch.
+    /// </summary>
     private void OnDisconnected() {
-      if ( this.Disconnected == null ) return;
+      EventHandler handler = this.Disconnected;
+      if ( handler == null ) return;
       EventArgs e = new EventArgs();
       if ( this.SynchronizingObject != null && this.SynchronizingObject.InvokeRequired ) {
-        this.SynchronizingObject.Invoke(this.Disconnected, new object[]{this,e});
+        this.SynchronizingObject.BeginInvoke(handler, new object[]{this,e});
       }
       else {
-        this.Disconnected(this,e);
+        handler(this,e);
       }
     }
 
@@ -330,10 +347,14 @@ namespace FendeTra.Ras {
 
     /// <summary>
     /// Stops the watch thread but does not hang up, so a dialed connection outlives the component.
+    /// The wait handles are closed.
     /// </summary>
     protected override void Dispose( bool disposing ) {
       if( disposing ) {
         this.StopWatch();
+        this._ConnEvent.Close();
+        this._DisconnEvent.Close();
+        this._StopEvent.Close();
       }
       base.Dispose(disposing);
     }

@@ -73,11 +73,15 @@ namespace FendeTra.Ras {
     }
 
     private void StartNotify() {
+      // Cleared here, before the thread exists, so a StopNotify that comes before the thread's
+      // first statement is not undone.
+      this._StopEvent.Reset();
       this._NotifyThread = new Thread(new ThreadStart(this.RunNotify));
       this._NotifyThread.Start();
     }
 
     public void StopNotify() {
+      if ( this._NotifyThread == null ) return;
       this._StopEvent.Set();
       this._NotifyThread.Join();
       this._NotifyThread = null;
@@ -89,7 +93,6 @@ namespace FendeTra.Ras {
     /// connects raise a single event.
     /// </summary>
     private void RunNotify() {
-      this._StopEvent.Reset();
       WaitHandle[] handles = new WaitHandle[]{this._StopEvent,this._NotifyEvent};
 
       // The snapshot is taken again at start, so changes made while disabled are not reported.
@@ -97,7 +100,8 @@ namespace FendeTra.Ras {
         this._OldConns = RasConnectionEnumerator.GetConnections();
       }
       while ( WaitHandle.WaitAny(handles) != 0 ) {
-        // OnNotify is called inside this lock, so Notify handlers run while it is held.
+        // OnNotify is called inside this lock, so Notify handlers run while it is held unless
+        // SynchronizingObject posts them to its own thread.
         lock ( this ) {
           RasConnection[]conns = RasConnectionEnumerator.GetConnections();
           int diff = conns.Length - this._OldConns.Length;
@@ -112,23 +116,32 @@ namespace FendeTra.Ras {
       }
     }
 
+    /// <summary>
+    /// Posted with BeginInvoke, so the notify thread never waits for the synchronizing thread,
+    /// which may itself be joining it in StopNotify.
+    /// </summary>
     private void OnNotify( RasNotifyEventArgs e ) {
-      if ( this.Notify != null ) {
+      RasNotifyEventHandler handler = this.Notify;
+      if ( handler != null ) {
         if ( this._SynchronizingObject != null && this._SynchronizingObject.InvokeRequired ) {
-          this._SynchronizingObject.Invoke(this.Notify, new object[]{this,e});
+          this._SynchronizingObject.BeginInvoke(handler, new object[]{this,e});
         }
         else {
-          this.Notify(this,e);
+          handler(this,e);
         }
       }
     }
 
     /// <summary>
     /// Setting Enabled to false stops and joins a running notify thread, whether or not disposing
-    /// is true.
+    /// is true. The wait handles are closed only when disposing.
     /// </summary>
     protected override void Dispose( bool disposing ) {
       this.Enabled = false;
+      if ( disposing ) {
+        this._NotifyEvent.Close();
+        this._StopEvent.Close();
+      }
       base.Dispose(disposing);
     }
 

@@ -170,7 +170,7 @@ namespace FendeTra.Ras
 	internal struct RASEAPINFO
 	{
 		public UInt32 dwSizeofEapInfo;
-		public Int32 pbEapInfo;
+		public IntPtr pbEapInfo;
 	}
 
 	public enum RASCONNSTATE
