@@ -1,4 +1,4 @@
-/* Stands in for Windows' rasapi32.dll (the calls of 006_FendeTra/src/Ras/Ras.cs).
+/* Stands in for Windows' rasapi32.dll (the calls of FendeTra/src/Ras/Ras.cs).
    It answers as a machine with no dial-up entries and no RAS connections: enumerations
    report none, every connection handle is unknown, and a dial finds no device. */
 

@@ -1,4 +1,4 @@
-/* Stands in for Windows' wininet.dll (the dial-up calls of 006_FendeTra/src/Ras/WinInet.cs).
+/* Stands in for Windows' wininet.dll (the dial-up calls of FendeTra/src/Ras/WinInet.cs).
    It answers as a machine on a LAN: always connected through the LAN, nothing to dial or hang up. */
 
 #define INTERNET_CONNECTION_LAN 0x02
