@@ -302,8 +302,8 @@ namespace JMSCOMCLIENTLib {
         void setBytes([InAttribute()] [MarshalAs(UnmanagedType.BStr)] string itemName, [InAttribute()] [MarshalAs(UnmanagedType.Struct)] object param);
         
         /// <summary>
-        /// This overload takes an offset and a length into param. Under the COM name it needs a
-        /// distinct method name, because of this suffix. The name must stay as it is for calls
+        /// This overload takes an offset and a length into param. COM has no overloading, so it
+        /// needs a distinct name, hence the suffix. The name must stay as it is for calls
         /// bound by name through IDispatch.
         /// </summary>
         [DispId(307)]

@@ -5,9 +5,8 @@ namespace JMSCOMCLIENTLib
     using global::System.Runtime.InteropServices;
 
     /// <summary>
-    /// COM interop view of an object message. Every member is a dispatch call, so the DispId
-    /// values, not the member order or names, must match the type library; changing a number routes
-    /// the call to a different method.
+    /// COM interop view of an object message. The member order and the DispId values must match
+    /// the type library; changing a number routes a late-bound call to a different method.
     /// </summary>
     [ComImport]
     [Guid("3DA68ECE-54F3-4C63-B716-F371047C9CB7")]
