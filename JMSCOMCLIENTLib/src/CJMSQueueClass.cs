@@ -18,10 +18,6 @@ namespace JMSCOMCLIENTLib
         public virtual extern CJMSObject clone();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x67)] [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string toString();
-        /// <summary>
-        /// Attribute order differs from the other members, but the attributes have the same effect
-        /// either way.
-        /// </summary>
         [DispId(0xc9), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string getQueueName();
     }

@@ -3,8 +3,7 @@ namespace JMSCOMCLIENTLib {
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// COM interop view of a queue sender. Slot order must match the native vtable exactly. Note
-    /// that the Guid attribute appears after TypeLibType here; attribute order has no effect.
+    /// COM interop view of a queue sender. Slot order must match the native vtable exactly.
     /// </summary>
     [ComImport()]
     [TypeLibType(4160)]
