@@ -13,9 +13,9 @@ namespace Soltedex
     {
         public static XmlDocument CreateXmlDocument()
         {
-            XmlDocument xmlSRD = new XmlDocument();
-            xmlSRD.AppendChild(xmlSRD.CreateXmlDeclaration("1.0", null, null));
-            return xmlSRD;
+            XmlDocument xml = new XmlDocument();
+            xml.AppendChild(xml.CreateXmlDeclaration("1.0", null, null));
+            return xml;
         }
         public static XmlDocument CreateXmlDocument(string root, params string[] attributes)
         {

@@ -43,9 +43,9 @@ namespace Soltedex.Packet
             if (istream == null) throw new ArgumentNullException("No data stream.");
             TCompressor compressor = TCompressor.CreateCompressor(compressionAlgorithm);
             Stream cstream = compressor.CreateDecompressor(istream);
-            BinaryReader bw2 = new BinaryReader(cstream);
+            BinaryReader br = new BinaryReader(cstream);
             istream = null;
-            return TData.ParseData(bw2);
+            return TData.ParseData(br);
         }
     }
 }
