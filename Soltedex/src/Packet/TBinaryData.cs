@@ -41,9 +41,7 @@ namespace Soltedex.Packet
         {
             MemoryStream ms = new MemoryStream();
             Copy(ms);
-            byte[] ret = ms.ToArray();
-
-            return ret;
+            return ms.ToArray();
         }
 
     }

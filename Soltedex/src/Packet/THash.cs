@@ -38,8 +38,6 @@ namespace Soltedex.Packet
         {
             if (data is TXmlData)
             {
-                MemoryStream strOut = new MemoryStream();
-
                 THashAlgorithm hashal = THashAlgorithm.CreateHashAlgorithm(halg);
                 CryptoStream cs = hashal.CreateHasher();
 
@@ -74,8 +72,6 @@ namespace Soltedex.Packet
 
         public static THash Create(Stream data, HashAlgorithms halg)
         {
-            MemoryStream strOut = new MemoryStream();
-
             THashAlgorithm hashal = THashAlgorithm.CreateHashAlgorithm(halg);
             CryptoStream cs = hashal.CreateHasher();
 

@@ -66,7 +66,6 @@ namespace Soltedex.Packet
         }
         public byte[] Marshal()
         {
-            StringWriter sw = new StringWriter();
             return null;
         }
 
