@@ -41,9 +41,7 @@ namespace Soltedex
 
               CX509Enrollment objEnroll = new CX509EnrollmentClass();
               objEnroll.InitializeFromRequest(objPkcs10);
-              String Pk10Req = objEnroll.CreateRequest(EncodingType.XCN_CRYPT_STRING_BASE64);
-
-              return Pk10Req;
+              return objEnroll.CreateRequest(EncodingType.XCN_CRYPT_STRING_BASE64);
         }
 
         /// <summary>
@@ -52,8 +50,6 @@ namespace Soltedex
         /// </summary>
         public string PVCS7Install (string PKCS7B64) 
         {
-                string retstr = null;
-
                 CX509Enrollment objEnroll = new CX509EnrollmentClass();
                 objEnroll.Initialize(X509CertificateEnrollmentContext.ContextUser);
                 // AllowUntrustedCertificate lets the install go ahead even when the issuing chain
@@ -65,9 +61,7 @@ namespace Soltedex
                         EncodingType.XCN_CRYPT_STRING_ANY,
                         null);
 
-                retstr = PKCS7B64;
-
-                return retstr;
+                return PKCS7B64;
         }
 
     }
