@@ -761,13 +761,13 @@ namespace FendeTra.Configurator
 			// 
 			resources.ApplyResources(this.btnDownInbox, "btnDownInbox");
 			this.btnDownInbox.Name = "btnDownInbox";
-			this.btnDownInbox.Click += new System.EventHandler(this.bntDownInbox_Click);
+			this.btnDownInbox.Click += new System.EventHandler(this.btnDownInbox_Click);
 			// 
 			// btnUpInbox
 			// 
 			resources.ApplyResources(this.btnUpInbox, "btnUpInbox");
 			this.btnUpInbox.Name = "btnUpInbox";
-			this.btnUpInbox.Click += new System.EventHandler(this.bntUpInbox_Click);
+			this.btnUpInbox.Click += new System.EventHandler(this.btnUpInbox_Click);
 			// 
 			// btnRemoveInbox
 			// 
@@ -1590,7 +1590,7 @@ namespace FendeTra.Configurator
 			lstInbox.Items.RemoveAt(lstInbox.SelectedIndices[0]);
 		}
 
-		private void bntUpInbox_Click(object sender, System.EventArgs e)
+		private void btnUpInbox_Click(object sender, System.EventArgs e)
 		{
 			if(lstInbox.SelectedIndices.Count == 0) return;
 			int i = lstInbox.SelectedIndices[0];
@@ -1611,7 +1611,7 @@ namespace FendeTra.Configurator
 			}
 		}
 
-		private void bntDownInbox_Click(object sender, System.EventArgs e)
+		private void btnDownInbox_Click(object sender, System.EventArgs e)
 		{
 			if(lstInbox.SelectedIndices.Count == 0) return;
 			int i = lstInbox.SelectedIndices[0];
