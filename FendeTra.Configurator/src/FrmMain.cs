@@ -192,7 +192,7 @@ namespace FendeTra.Configurator
 		/// Like GetUserNameFromGuid, but the all-zero GUID is shown as the localized "any sender"
 		/// text instead of being looked up.
 		/// </summary>
-		private string GetUserNameFromGuid2(string guid)
+		private string GetSenderNameFromGuid(string guid)
 		{
 			string g = guid;
 			Guid G = Guid.Empty;
@@ -358,7 +358,7 @@ namespace FendeTra.Configurator
 			{
 				ListViewItem item = new ListViewItem( (string)config.Get("FendeTra.SimpleIO.Inbox"+i+".Path") );
 				item.SubItems.Add( (string)config.Get("FendeTra.SimpleIO.Inbox"+i+".Mask") );
-				item.SubItems.Add( GetUserNameFromGuid2(((Guid)config.Get("FendeTra.SimpleIO.Inbox"+i+".From")).ToString()) );
+				item.SubItems.Add( GetSenderNameFromGuid(((Guid)config.Get("FendeTra.SimpleIO.Inbox"+i+".From")).ToString()) );
 				item.SubItems.Add( (string)config.Get("FendeTra.SimpleIO.Inbox"+i+".XML") );
 				item.SubItems.Add(((Guid)config.Get("FendeTra.SimpleIO.Inbox"+i+".From")).ToString());
 				item.SubItems.Add((string)config.Get("FendeTra.SimpleIO.Inbox"+i+".InfoMask", ""));
@@ -1524,7 +1524,7 @@ namespace FendeTra.Configurator
 			frmDirectory.txtXML.Text = "";
 			frmDirectory.txtMask.Text = "*.*";
 			frmDirectory.txtInfo.Text = "";
-			// The all-zero GUID is shown as any sender by GetUserNameFromGuid2.
+			// The all-zero GUID is shown as any sender by GetSenderNameFromGuid.
 			frmDirectory.txtGuid.Text = "00000000-0000-0000-0000-000000000000";
 			frmDirectory.PrepareInbox();
 			frmDirectory.txtPath.Focus();
@@ -1535,7 +1535,7 @@ namespace FendeTra.Configurator
 			{
 				ListViewItem item = new ListViewItem(frmDirectory.txtPath.Text);
 				item.SubItems.Add(frmDirectory.txtMask.Text);
-				item.SubItems.Add(GetUserNameFromGuid2(frmDirectory.txtGuid.Text));
+				item.SubItems.Add(GetSenderNameFromGuid(frmDirectory.txtGuid.Text));
 				item.SubItems.Add(frmDirectory.txtXML.Text);
 				item.SubItems.Add(frmDirectory.txtGuid.Text);
 				item.SubItems.Add(frmDirectory.txtInfo.Text);
@@ -1575,7 +1575,7 @@ namespace FendeTra.Configurator
 			{
 				ListViewItem item = new ListViewItem(frmDirectory.txtPath.Text);
 				item.SubItems.Add(frmDirectory.txtMask.Text);
-				item.SubItems.Add(GetUserNameFromGuid2(frmDirectory.txtGuid.Text));
+				item.SubItems.Add(GetSenderNameFromGuid(frmDirectory.txtGuid.Text));
 				item.SubItems.Add(frmDirectory.txtXML.Text);
 				item.SubItems.Add(frmDirectory.txtGuid.Text);
 				item.SubItems.Add(frmDirectory.txtInfo.Text);
