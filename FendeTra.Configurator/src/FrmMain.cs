@@ -180,8 +180,7 @@ namespace FendeTra.Configurator
             if(node==null)
                 return guid;
 
-			string n = "";
-			n = frmDirectory.GetAttr(node, "displayasname", "", "");
+			string n = frmDirectory.GetAttr(node, "displayasname", "", "");
 			if(n == "")
 				return guid;
 			else
@@ -194,12 +193,10 @@ namespace FendeTra.Configurator
 		/// </summary>
 		private string GetSenderNameFromGuid(string guid)
 		{
-			string g = guid;
-			Guid G = Guid.Empty;
-			if(g == G.ToString())
+			if(guid == Guid.Empty.ToString())
 				return TConfigurator.Resources.GetString("FrmMain.AnySender");
 			else
-				return GetUserNameFromGuid(guid.ToString());
+				return GetUserNameFromGuid(guid);
 		}
         
 		/// <summary>
