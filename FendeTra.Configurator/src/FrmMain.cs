@@ -15,7 +15,7 @@ namespace FendeTra.Configurator
 	public class FrmMain : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Compares two ListView rows by the text of one sub-item, ordinally by String.Compare, and
+		/// Compares two ListView rows by the text of one sub-item, by String.Compare (culture-aware), and
 		/// negates the result for Descending.
 		/// </summary>
 		class ListViewItemComparer : IComparer
