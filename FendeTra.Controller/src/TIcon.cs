@@ -68,13 +68,13 @@ namespace FendeTra.Controller {
 			for (int i=0;i<20;i++) icons[i] = new Icon(this.GetType().Module.Assembly.GetManifestResourceStream("App.ico"));
 
 			//Verbindungsunterbrechung
-			icons[6] = new Icon(this.GetType().Module.Assembly.GetManifestResourceStream("AppDisconnected.ico"));
+			icons[(int)ClientStatus.Disconnected] = new Icon(this.GetType().Module.Assembly.GetManifestResourceStream("AppDisconnected.ico"));
 			//Empfangen
-			icons[4] = new Icon(this.GetType().Module.Assembly.GetManifestResourceStream("AppReceiving.ico"));
+			icons[(int)ClientStatus.Receiving] = new Icon(this.GetType().Module.Assembly.GetManifestResourceStream("AppReceiving.ico"));
 			//Senden
-			icons[3] = new Icon(this.GetType().Module.Assembly.GetManifestResourceStream("AppSending.ico"));
+			icons[(int)ClientStatus.Sending] = new Icon(this.GetType().Module.Assembly.GetManifestResourceStream("AppSending.ico"));
 			//Arbeiten
-			icons[2] = new Icon(this.GetType().Module.Assembly.GetManifestResourceStream("AppWorking.ico"));
+			icons[(int)ClientStatus.Working] = new Icon(this.GetType().Module.Assembly.GetManifestResourceStream("AppWorking.ico"));
 
 			//Icon für neue Dateien
 			iconNewFiles = new Icon(this.GetType().Module.Assembly.GetManifestResourceStream("AppNewFiles.ico"));
