@@ -97,8 +97,8 @@ namespace FendeTra.Controller {
             taskbarNotifier1 = new TaskbarNotifier();
             // Magenta (255,0,255) is the transparency key, so those pixels of the skin are not
             // drawn.
-            taskbarNotifier1.SetBackgroundBitmap((Image)new Bitmap(this.GetType().Module.Assembly.GetManifestResourceStream("skin.bmp")), Color.FromArgb(255, 0, 255));
-            taskbarNotifier1.SetCloseBitmap((Image)new Bitmap(this.GetType().Module.Assembly.GetManifestResourceStream("close.bmp")), Color.FromArgb(255, 0, 255), new Point(127, 8));
+            taskbarNotifier1.SetBackgroundBitmap(new Bitmap(this.GetType().Module.Assembly.GetManifestResourceStream("skin.bmp")), Color.FromArgb(255, 0, 255));
+            taskbarNotifier1.SetCloseBitmap(new Bitmap(this.GetType().Module.Assembly.GetManifestResourceStream("close.bmp")), Color.FromArgb(255, 0, 255), new Point(127, 8));
             taskbarNotifier1.TitleRectangle = new Rectangle(50, 9, 70, 25);
             taskbarNotifier1.ContentRectangle = new Rectangle(12, 45, 123, 63);
 			taskbarNotifier1.NormalTitleColor = Color.FromArgb(0,0,255);

@@ -14,8 +14,8 @@ namespace FendeTra.Controller {
 			// A standalone notice with its own message loop, styled like the tray notifier.
 			TaskbarNotifier tN = new TaskbarNotifier();
 
-			tN.SetBackgroundBitmap((Image)new Bitmap(this.GetType().Module.Assembly.GetManifestResourceStream("skin.bmp")), Color.FromArgb(255, 0, 255));
-			tN.SetCloseBitmap((Image)new Bitmap(this.GetType().Module.Assembly.GetManifestResourceStream("close.bmp")), Color.FromArgb(255, 0, 255), new Point(127, 8));
+			tN.SetBackgroundBitmap(new Bitmap(this.GetType().Module.Assembly.GetManifestResourceStream("skin.bmp")), Color.FromArgb(255, 0, 255));
+			tN.SetCloseBitmap(new Bitmap(this.GetType().Module.Assembly.GetManifestResourceStream("close.bmp")), Color.FromArgb(255, 0, 255), new Point(127, 8));
 			tN.TitleRectangle = new Rectangle(50, 9, 70, 25);
 			tN.ContentRectangle = new Rectangle(12, 45, 123, 63);
 			tN.NormalTitleColor = Color.FromArgb(0,0,255);
