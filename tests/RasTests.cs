@@ -50,7 +50,7 @@ namespace FendeTra.Tests
 
             handle.SetValue(conn, new IntPtr(42));
             Assert.NotNull(conn.GetStats());
-            conn.HandUp();
+            conn.HangUp();
             Assert.Equal(IntPtr.Zero, conn.Handle);
             Assert.Null(error);
 

@@ -96,7 +96,7 @@ namespace FendeTra.Ras {
     }
  
     /// <summary>
-    /// Zero until a dial fills it in, and zero again after HandUp.
+    /// Zero until a dial fills it in, and zero again after HangUp.
     /// </summary>
     [Browsable(false)]
     public IntPtr Handle {
@@ -175,7 +175,7 @@ namespace FendeTra.Ras {
       }
       catch ( RasException exp ) {
         // A failed dial may still have written a handle; it is released so the next Dial dials.
-        this.HandUp();
+        this.HangUp();
         this.OnError(exp.ErrorCode, exp.Message);
       }
 		}
@@ -184,7 +184,7 @@ namespace FendeTra.Ras {
 		/// The handle always ends up cleared, even when RasHangUp fails; that failure goes to
 		/// Error.
 		/// </summary>
-		public void HandUp() {
+		public void HangUp() {
 			if ( this._Handle == IntPtr.Zero ) return;
 
       uint state;
