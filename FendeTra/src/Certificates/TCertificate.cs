@@ -81,12 +81,12 @@ namespace FendeTra.Certificates
 		/// <summary>
 		/// Wyszukuje certyfikat na podstawie jego identyfikatora (serial).
 		/// </summary>
-		/// <param name="hash">Hash.</param>
+		/// <param name="serial">Serial.</param>
 		/// <returns></returns>
-		public static TCertificate FindCertificateBySerial(string hash)
+		public static TCertificate FindCertificateBySerial(string serial)
 		{
 			// An empty serial returns null without opening the store.
-			if (hash == "") return null;
+			if (serial == "") return null;
 			X509Store store = new X509Store(STORENAME, STORELOCATION);
 			store.Open(OpenFlags.ReadOnly);
 			foreach (X509Certificate2 cert in store.Certificates)
@@ -94,7 +94,7 @@ namespace FendeTra.Certificates
 				// The store's serial is reversed the same way as GetSerialNumberString, so the
 				// stored serial must be in that form to match.
 				string x509serial = FixSerialNumber(cert.SerialNumber);
-				if (x509serial == hash)
+				if (x509serial == serial)
 					return new TCertificate(cert);
 			}
 			return null;
