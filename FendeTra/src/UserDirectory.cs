@@ -9,10 +9,10 @@ namespace FendeTra {
 	public class UserDirectory {
 		private static TServerUser server;
 		private static TCurrentUser current;
-		private static Hashtable conf;
+		private static Hashtable users;
 
 		static UserDirectory() {
-			conf=new Hashtable();
+			users=new Hashtable();
 		}
 
 		public static TServerUser GetServerUser() {
@@ -57,10 +57,10 @@ namespace FendeTra {
 				return server;
 			if (current!=null && current.Guid==guid)
 				return current;
-            if (conf.ContainsKey(guid)) 
-                return (TUser)conf[guid];
-			conf[guid]=new TUser(GetUserNameFromGuid(guid.ToString()), guid);
-			return (TUser)conf[guid];
+            if (users.ContainsKey(guid)) 
+                return (TUser)users[guid];
+			users[guid]=new TUser(GetUserNameFromGuid(guid.ToString()), guid);
+			return (TUser)users[guid];
 		}
 	}
 }
