@@ -64,8 +64,8 @@ namespace FendeTra {
 						add((j+0)%1440,when);
 				}
 				if (type==1) {
-					int hour=(int)Config.Get(prefix+"Time");
-					add(hour,when);
+					int minute=(int)Config.Get(prefix+"Time");
+					add(minute,when);
 				}
 				if (type==2) {
 					now=DateTime.Now;
