@@ -139,8 +139,8 @@ namespace FendeTra
 			clientProxy = new TClientProxy(this);
 			version = new TVersion();
 
-			ObjRef objectRef = RemotingServices.Marshal(clientProxy, "clientproxy");
-			ObjRef objectRef2 = RemotingServices.Marshal(version, "version");
+			RemotingServices.Marshal(clientProxy, "clientproxy");
+			RemotingServices.Marshal(version, "version");
 			thread = new Thread(new ThreadStart(Worker));
 			thread.Start();
 			Log.Write(LogLevels.INFO, "Started successfully");

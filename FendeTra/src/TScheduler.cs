@@ -58,7 +58,6 @@ namespace FendeTra {
 
 				if (type==0) {
 					int diff=(int)Config.Get(prefix+"Time");
-					now=DateTime.Now;
 
 					for (j=0;j<1440;j+=diff)
 						add((j+0)%1440,when);

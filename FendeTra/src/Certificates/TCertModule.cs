@@ -163,7 +163,7 @@ namespace FendeTra.Certificates
 			TPMessage tpmessage = new TPMessage(m);
 			TTransaction trans = new TTransaction(tpmessage);
 			trans.Transfer();
-			TPMessage tpresult = trans.Complete();
+			trans.Complete();
 			trans.Finish(false);
 		}
 

@@ -338,7 +338,7 @@ namespace FendeTra.IO
 				XmlHelper.AddElement(message, "datetime-received", DateTime.UtcNow.ToString("r"));
 				// The signatures element is left empty; each signature is saved as a separate file
 				// below.
-				XmlElement signs = XmlHelper.AddElement(message, "signatures");
+				XmlHelper.AddElement(message, "signatures");
 				message.Save(fs);
 			}
 			finally
