@@ -184,7 +184,7 @@ namespace FendeTra.Certificates
 			// certificate again.
 			Config.Set("FendeTra.CurrentUser.Certificate.Hash", "");
 			Config.Set("FendeTra.CurrentUser.Certificate.Serial", c.GetSerialNumberString());
-			Config.Set("FendeTra.CurrentUser.Certificate.Status", 0);
+			Config.Set("FendeTra.CurrentUser.Certificate.Status", (int)CertStatus.Undefined);
 			ClientConfig.Load(Config.Current);
 			UserDirectory.GetCurrentUser().FindCertificate(null);
 			Log.Write(LogLevels.INFO, "Registering certificate sucessfully. Serial: " + c.GetSerialNumberString());
