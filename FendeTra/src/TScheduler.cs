@@ -60,7 +60,7 @@ namespace FendeTra {
 					int diff=(int)Config.Get(prefix+"Time");
 
 					for (j=0;j<1440;j+=diff)
-						add((j+0)%1440,when);
+						add(j%1440,when);
 				}
 				if (type==1) {
 					int minute=(int)Config.Get(prefix+"Time");
