@@ -198,16 +198,16 @@ namespace FendeTra.Transaction {
           // algorithm the server named.
           if (outPacket.DataHeader != null || outPacket.Data != null) {
             if (outPacket.DataHeader != null) {
-              THash hashI = THash.FromXml(messageHeader.SelectSingleNode("/service/hash-i"));
-              THash hashII = THash.Create(outPacket.DataHeader, hashI.Algorithm);
-              if (!hashII.Compare(hashI)) {
+              THash expected = THash.FromXml(messageHeader.SelectSingleNode("/service/hash-i"));
+              THash actual = THash.Create(outPacket.DataHeader, expected.Algorithm);
+              if (!actual.Compare(expected)) {
                 throw new TSoltedexException("hash-i is wrong.");
               }
             }
             if (outPacket.Data != null) {
-              THash hashI = THash.FromXml(messageHeader.SelectSingleNode("/service/hash-ii"));
-              THash hashII = THash.Create(outPacket.Data, hashI.Algorithm);
-              if (!hashII.Compare(hashI)) {
+              THash expected = THash.FromXml(messageHeader.SelectSingleNode("/service/hash-ii"));
+              THash actual = THash.Create(outPacket.Data, expected.Algorithm);
+              if (!actual.Compare(expected)) {
                 throw new TSoltedexException("hash-ii is wrong.");
               }
             }
