@@ -539,12 +539,12 @@ namespace FendeTra.Transaction {
         }
 
         byte[] data = null;
-        int l = 0;
+        int size = 0;
         if (info.containsData) {
           data = new byte[fragmentSize(info.sizeProcessed)];
           outbox.Data.Seek(info.sizeProcessed, SeekOrigin.Begin);
           outbox.Data.Read(data, 0, data.Length);
-          l = data.Length;
+          size = data.Length;
         }
  
         XmlDocument messageHeader = null;
@@ -564,11 +564,11 @@ namespace FendeTra.Transaction {
             "fragment",
             null,
             "offset=" + info.sizeProcessed.ToString(),
-            "size=" + l.ToString(),
+            "size=" + size.ToString(),
             "total=" + info.sizeTotal.ToString()
         );
         // On the last fragment the client states the fragment size it accepts for the reply.
-        if(info.sizeProcessed + l == info.sizeTotal) {
+        if(info.sizeProcessed + size == info.sizeTotal) {
           XmlHelper.AddElement(messageHeader, "nextfragment", null, "maxsize=" + ClientConfig.FragmentSize);
         }
 
@@ -577,7 +577,7 @@ namespace FendeTra.Transaction {
 
         // Progress advances only after PacketSender succeeded, so a resume resends the
         // unacknowledged fragment.
-        info.sizeProcessed += l;
+        info.sizeProcessed += size;
 
         // Mid-transfer progress is saved after each fragment; the final state is saved once the
         // reply is stored.
