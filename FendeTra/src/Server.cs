@@ -24,7 +24,7 @@ namespace FendeTra
 			{
 				if (connection == null)
 				{
-					actConnNumber = 0;
+					connectionIndex = 0;
 					Connect();
 				}
 
@@ -33,7 +33,7 @@ namespace FendeTra
 		}
 		public static TStats Stats;
 
-		private static int actConnNumber;
+		private static int connectionIndex;
 
 		/// <summary>
 		/// Connect to server
@@ -49,8 +49,8 @@ namespace FendeTra
 				}
 				catch {}
 			}
-			Log.Write(LogLevels.INFO, "Connecting to "+ClientConfig.ConnectionStrings[actConnNumber]);
-			connection = new THttpConnection(ClientConfig.ConnectionStrings[actConnNumber]);
+			Log.Write(LogLevels.INFO, "Connecting to "+ClientConfig.ConnectionStrings[connectionIndex]);
+			connection = new THttpConnection(ClientConfig.ConnectionStrings[connectionIndex]);
 		}
 
 		/// <summary>
@@ -79,7 +79,7 @@ namespace FendeTra
 		/// </summary>
 		public static void TryNext()
 		{
-			actConnNumber = (actConnNumber+1)%ClientConfig.ConnectionStrings.Length;
+			connectionIndex = (connectionIndex+1)%ClientConfig.ConnectionStrings.Length;
 		}
 
 		/// <summary>
