@@ -49,13 +49,13 @@ namespace FendeTra.IO
 				try
 				{
 					string outbox = ClientConfig.OutboxDirs[i].Path;
-					string[] dirs = Directory.GetFiles(Path.Combine(ClientConfig.RelativePath, outbox));
-					List<string> qdirs = new List<string>(dirs);
+					string[] files = Directory.GetFiles(Path.Combine(ClientConfig.RelativePath, outbox));
+					List<string> sendable = new List<string>(files);
 					// Held files are dropped from the list. Unlike GetMessage, this check ignores
 					// the outbox Mask, so a file that doesn't match the mask still makes this
 					// return true.
-					qdirs.RemoveAll(ii => skippedfiles.Exists(iii => iii.FilePath == ii && !iii.SendNow));
-					if (qdirs.Count > 0)
+					sendable.RemoveAll(file => skippedfiles.Exists(s => s.FilePath == file && !s.SendNow));
+					if (sendable.Count > 0)
 						return true;
 				}
 				catch { }
@@ -64,24 +64,24 @@ namespace FendeTra.IO
 
 		public void ManageSkippedFiles()
 		{
-			var qscnt = skippedfiles.Count;
+			var countBefore = skippedfiles.Count;
 			// Retry schedule: while RetryCnt is under 5, an entry is released every 5 minutes.
 			// Math.Abs counts the gap either way, so a clock moved backwards still releases the
 			// entry.
-			skippedfiles.FindAll(i => (i.RetryCnt < 5) && (Math.Abs((i.LastEvent - DateTime.UtcNow).TotalMinutes) > 5)).ForEach(ii => { ii.LastEvent = DateTime.UtcNow; ii.SendNow = true; ii.RetryCnt++; });
+			skippedfiles.FindAll(s => (s.RetryCnt < 5) && (Math.Abs((s.LastEvent - DateTime.UtcNow).TotalMinutes) > 5)).ForEach(s => { s.LastEvent = DateTime.UtcNow; s.SendNow = true; s.RetryCnt++; });
 			// While RetryCnt is under 60, an entry is released after 60 minutes. This also catches
 			// an early entry left idle for over an hour.
-			skippedfiles.FindAll(i => (i.RetryCnt < 60) && (Math.Abs((i.LastEvent - DateTime.UtcNow).TotalMinutes) > 60)).ForEach(ii => { ii.LastEvent = DateTime.UtcNow; ii.SendNow = true; ii.RetryCnt++; });
+			skippedfiles.FindAll(s => (s.RetryCnt < 60) && (Math.Abs((s.LastEvent - DateTime.UtcNow).TotalMinutes) > 60)).ForEach(s => { s.LastEvent = DateTime.UtcNow; s.SendNow = true; s.RetryCnt++; });
 			// Any entry idle for over a day is released whatever its count, so a file is never
 			// held back for good.
-			skippedfiles.FindAll(i => Math.Abs((i.LastEvent - DateTime.UtcNow).TotalDays) > 1).ForEach(ii => { ii.LastEvent = DateTime.UtcNow; ii.SendNow = true; ii.RetryCnt++; });
+			skippedfiles.FindAll(s => Math.Abs((s.LastEvent - DateTime.UtcNow).TotalDays) > 1).ForEach(s => { s.LastEvent = DateTime.UtcNow; s.SendNow = true; s.RetryCnt++; });
 			// An entry is forgotten only after 60 retries and only once its file is gone. A file
 			// that still exists stays tracked.
-			skippedfiles.RemoveAll(i => (i.RetryCnt > 59) && !File.Exists(i.FilePath));
+			skippedfiles.RemoveAll(s => (s.RetryCnt > 59) && !File.Exists(s.FilePath));
 			// The log is written only when the count changed during this call or since the
 			// previous call.
-			if ((skippedfilesLastCount != skippedfiles.Count) || ((qscnt != skippedfiles.Count)))
-				Log.Write(LogLevels.INFO, string.Format("Skipped files count: L:{0}/B:{1}/C:{2}", skippedfilesLastCount, qscnt, skippedfiles.Count));
+			if ((skippedfilesLastCount != skippedfiles.Count) || ((countBefore != skippedfiles.Count)))
+				Log.Write(LogLevels.INFO, string.Format("Skipped files count: L:{0}/B:{1}/C:{2}", skippedfilesLastCount, countBefore, skippedfiles.Count));
 			skippedfilesLastCount = skippedfiles.Count;
 		}
 
@@ -93,24 +93,24 @@ namespace FendeTra.IO
 			{
 				string outbox = ClientConfig.OutboxDirs[i].Path;
 				Guid to = ClientConfig.OutboxDirs[i].To;
-				List<string> dirs = null;
+				List<string> files = null;
 				try
 				{
-					dirs = new List<string>(Directory.GetFiles(Path.Combine(ClientConfig.RelativePath, outbox), ClientConfig.OutboxDirs[i].Mask));
-					dirs.RemoveAll(ii => skippedfiles.Exists(iii => iii.FilePath == ii && !iii.SendNow));
+					files = new List<string>(Directory.GetFiles(Path.Combine(ClientConfig.RelativePath, outbox), ClientConfig.OutboxDirs[i].Mask));
+					files.RemoveAll(file => skippedfiles.Exists(s => s.FilePath == file && !s.SendNow));
 				}
 				catch
 				{
 					Log.Write(LogLevels.ERROR, "Can't get filelist of " + Path.Combine(ClientConfig.RelativePath, outbox));
 					continue;
 				}
-				for (var j = 0; j < dirs.Count; j++)
+				for (var j = 0; j < files.Count; j++)
 				{
 					currentStream = null;
-					Log.Write(LogLevels.INFO, "File {0} found.", dirs[j]);
+					Log.Write(LogLevels.INFO, "File {0} found.", files[j]);
 					// The file is held before loading is tried, so a file that fails to load waits
 					// for the retry timer instead of failing again on the next poll.
-					skippedfiles.FindAll(ii => ii.FilePath == dirs[j]).ForEach(ii => { ii.SendNow = false; ii.LastEvent = DateTime.UtcNow; });
+					skippedfiles.FindAll(s => s.FilePath == files[j]).ForEach(s => { s.SendNow = false; s.LastEvent = DateTime.UtcNow; });
 					try
 					{
 						long fileSize;
@@ -119,13 +119,13 @@ namespace FendeTra.IO
 						// here.
 						do
 						{
-							fileSize = new System.IO.FileInfo(dirs[j]).Length;
+							fileSize = new System.IO.FileInfo(files[j]).Length;
 							System.Threading.Thread.Sleep(1000);
 						}
-						while (new System.IO.FileInfo(dirs[j]).Length != fileSize);
+						while (new System.IO.FileInfo(files[j]).Length != fileSize);
 
 						m = new TMessage();
-						current = dirs[j];
+						current = files[j];
 						currentOutbox = i;
 
 						m.To = UserDirectory.FindByGuid(to);
@@ -144,7 +144,7 @@ namespace FendeTra.IO
 						// A new entry starts held with RetryCnt 0. Only Remove clears it, so a
 						// send that never reaches Remove leaves the file held until the retry
 						// timer.
-						if (!skippedfiles.Exists(ii => ii.FilePath == current))
+						if (!skippedfiles.Exists(s => s.FilePath == current))
 							skippedfiles.Add(new SkipedFile() { FilePath = current, LastEvent = DateTime.UtcNow, RetryCnt = 0, SendNow = false });
 
 						// current and currentOutbox keep this file's state for Remove and Close,
@@ -206,7 +206,7 @@ namespace FendeTra.IO
 			{
 				File.Delete(current);
 			}
-			skippedfiles.RemoveAll(i => i.FilePath == current);
+			skippedfiles.RemoveAll(s => s.FilePath == current);
 		}
 
 		public void Delivery(TMessage m)
