@@ -178,10 +178,10 @@ namespace FendeTra {
 			ZipOutputStream stream=new ZipOutputStream(File.Create(zip));
 			try {
 				stream.SetLevel(5);
-				for (int file = 0; file < files.Length; file++) {
-					FileStream fileStream=File.OpenRead(files[file]);
+				for (int i = 0; i < files.Length; i++) {
+					FileStream fileStream=File.OpenRead(files[i]);
 					try {
-						ZipEntry zipEntry=new ZipEntry(files[file]);
+						ZipEntry zipEntry=new ZipEntry(files[i]);
 						stream.PutNextEntry(zipEntry);
 						PacketHelper.CopyStream(fileStream,stream);
 					}
