@@ -144,21 +144,21 @@ namespace FendeTra.Service
 	[RunInstaller(true)]
 	public class TServiceInstaller : Installer
 		{
-		System.ServiceProcess.ServiceInstaller serviceInstaller1;
+		System.ServiceProcess.ServiceInstaller serviceInstaller;
 		System.ServiceProcess.ServiceProcessInstaller processInstaller;
 
 		public TServiceInstaller()
 			{
 			processInstaller = new ServiceProcessInstaller();
-			serviceInstaller1 = new ServiceInstaller();
+			serviceInstaller = new ServiceInstaller();
 
 			processInstaller.Account = ServiceAccount.LocalSystem;
-			serviceInstaller1.StartType = ServiceStartMode.Manual;
-			serviceInstaller1.ServiceName = "FendeTra";
+			serviceInstaller.StartType = ServiceStartMode.Manual;
+			serviceInstaller.ServiceName = "FendeTra";
 
 			// Both installers are needed: one registers the service, the other sets the account it
 			// runs under.
-			Installers.Add(serviceInstaller1);
+			Installers.Add(serviceInstaller);
 			Installers.Add(processInstaller);
 			}
 		}
